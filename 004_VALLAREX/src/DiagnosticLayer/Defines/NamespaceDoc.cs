@@ -1,0 +1,9 @@
+namespace VALLAREX.DiagnosticLayer.Defines
+{
+  /// <summary>
+  /// Empty internal class with no members; nothing here runs.
+  /// </summary>
+  class NamespaceDoc
+  {
+  }
+}

@@ -1,0 +1,13 @@
+namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
+{
+    public enum stateDeviceASMType
+    {
+        IDLE = 0,
+        READY = 1,
+        OPERATION = 2,
+        /// <summary>
+        /// NotDefined is 255, outside the device states 0 to 2.
+        /// </summary>
+        NotDefined = 255,
+    }
+}

@@ -6,12 +6,10 @@ using System.Collections.Generic;
 
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.IO;
-using VALLAREX.BasisApplicationLayer.Enumerations;
 using VALLAREX.BasisApplicationLayer.Defines;
 
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Data;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

@@ -3,14 +3,9 @@ using System;
 
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.IO;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Security;
-using VALLAREX.DiagnosticLayer.ECUFile.SubClasses.Access;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.DiagnosticLayer.Defines.Helper;
-using VALLAREX.DiagnosticLayer.Vin;
 using Converter = VALLAREX.BasisApplicationLayer.Converter;
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasisApplicationLayer.Exceptions;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.DiagnosticLayer.ECUFile.Xml;
 
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.Diagnostic.KWP;
 using System.Xml.XPath;
 using System.Collections;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Plugins;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Converter;

@@ -3,15 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.IO.DataFile;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.IO.XML.Nodes;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.DiagService;
-using VALLAREX.DiagnosticLayer.DiagService.Configs;
-using VALLAREX.DiagnosticLayer.DiagService.Keys;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

@@ -1,12 +1,7 @@
 using System;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.FileHandling;
-using VALLAREX.DiagnosticLayer.Protocols.Protocol;
-using VALLAREX.DiagnosticLayer.Protocols.Controller;
 using System.Linq;
-using VALLAREX.BasisApplicationLayer.Utilitys;
-using VALLAREX.DiagnosticLayer.ECUFile.ECUText;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

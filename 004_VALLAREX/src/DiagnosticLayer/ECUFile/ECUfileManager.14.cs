@@ -6,13 +6,9 @@ using System.Collections;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.DiagnosticLayer.DiagnosticRoutines;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Diagnostics;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.DiagnosticLayer.DiagnosticRoutines.InputFields;
-using VALLAREX.BasisApplicationLayer.AppShutDown;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -3,12 +3,6 @@
 using System;
 using System.IO;
 
-using VALLAREX.Algorithmics.Logging;
-using VALLAREX.Algorithmics.Logging.BaseClasses;
-using VALLAREX.BasisApplicationLayer.FileHandling;
-using VALLAREX.BasisApplicationLayer.Ini;
-using VALLAREX.BasisApplicationLayer.Multikeys;
-using VALLAREX.BasisApplicationLayer.Project;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 #endregion

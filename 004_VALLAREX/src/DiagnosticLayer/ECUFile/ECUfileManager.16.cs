@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using VALLAREX.BasisApplicationLayer.Logging;
-using VALLAREX.BasisApplicationLayer.Exceptions;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.Converter;

@@ -16,22 +16,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
         // Format2
         //**************************************************************************************************
         #region ECUfileParserFormat2 Class
-        internal class ECUfileParserDIWA5HFormat2
+        internal partial class ECUfileParserDIWA5HFormat2
         {
-            /// <summary>
-            /// Use this class for access to ECU files that are organized as ini files (we are using the a VALLAREX ini file Wrapper class.
-            /// </summary>
-            private CIniFileAccess objIniFileAccess;
-            /// <summary>
-            /// Replacement list handed to every INI read in this class, so event, ident and scaling
-            /// values all go through the same substitutions.
-            /// </summary>
-            private List<string> mReplaceList;
-            /// <summary>
-            /// Placeholder used for every ident field that is missing or cannot be parsed, and for
-            /// every field of the error ident result.
-            /// </summary>
-            private string strNotAvailableString;
             
             //**************************************************************************************************
             // ReadEventMemory

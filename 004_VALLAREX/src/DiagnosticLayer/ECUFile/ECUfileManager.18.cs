@@ -5,12 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
-using VALLAREX.DiagnosticLayer.RuntimeData.DataSets;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasisApplicationLayer.Strings;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.GenericParser;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -1,19 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using VALLAREX.BasisApplicationLayer.Logger;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Converter;
+using Converter = VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.BaseDiagnosticPool;
-using VALLAREX.DiagnosticLayer.BaseDiagnosticPool.KWP;
-using VALLAREX.DiagnosticLayer.BaseDiagnosticPool.UDS;
-using VALLAREX.DiagnosticLayer.Defines.Vehicle;
-using VALLAREX.DiagnosticLayer.CriticalProgress;
-using VALLAREX.DiagnosticLayer.Diagnose;
-using VALLAREX.DiagnosticLayer.Diagnose.KWP;
-using VALLAREX.DiagnosticLayer.Diagnose.UDS;
-using VALLAREX.DiagnosticLayer.MessageLogger;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

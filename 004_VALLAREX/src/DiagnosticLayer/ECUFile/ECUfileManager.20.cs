@@ -1,10 +1,7 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.UserInterfaceLayer.UserControls.MessageBox;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.UniversalClasses.Logfile;
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-using VALLAREX.BasisApplicationLayer.DTO;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.DiagnosticLayer.MDIAInformationContainer;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

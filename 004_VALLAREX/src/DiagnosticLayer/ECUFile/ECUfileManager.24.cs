@@ -12,10 +12,8 @@ using System.Collections.Generic;
 using ErrorHandling = VALLAREX.DiagnosticLayer.ECUFile.SubClasses.ErrorHandling;
 
 using VALLAREX.BasisApplicationLayer.IO;
-using VALLAREX.BasisApplicationLayer.Timing;
 
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Presentation;
 
 #endregion
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using VALLAREX.BasisApplicationLayer.FileHandler;
 using System.IO;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Helper;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

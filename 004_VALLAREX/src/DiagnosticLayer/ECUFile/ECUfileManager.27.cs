@@ -1,12 +1,8 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile {
 	using System;
 	using System.Collections.Generic;
-	using VALLAREX.BasisApplicationLayer.Services;
-	using VALLAREX.BasisApplicationLayer.Exceptions;
 	using VALLAREX.BasisApplicationLayer.Defines;
 	using System.IO.Ports;
-	using VALLAREX.BasisApplicationLayer.StaticClasses;
-	using VALLAREX.DiagnosticLayer.ECUFile.BaseClasses;
 
 	public partial class ECUfileManager : IECUFileManager {
 		internal partial class ECUfileParserDIWAhybridFormat2 {

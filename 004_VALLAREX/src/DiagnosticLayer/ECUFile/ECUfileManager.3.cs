@@ -1,7 +1,6 @@
 using System;
 using System.IO.IsolatedStorage;
 using System.Windows;
-using System.Windows.Controls;
 using System.Xml.Serialization;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

@@ -1,10 +1,6 @@
 using System;
 using System.IO;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.Diagnostics;
-using VALLAREX.BasisApplicationLayer.Diagnostics.Enums;
-using VALLAREX.DiagnosticLayer.Adapters.Interfaces;
-using VALLAREX.DiagnosticLayer.Adapters.Containers;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile {

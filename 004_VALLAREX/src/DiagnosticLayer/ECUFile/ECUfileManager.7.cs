@@ -582,7 +582,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
         {
           // Errors are logged and mapped to an empty string, which callers treat the same as a
           // missing block.
-          Logging.StaticLog.Write(ex);
+          VALLAREX.BasisApplicationLayer.IO.Logging.StaticLog.Write(ex);
           return "";
         }
       }
@@ -1063,7 +1063,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
         }
         catch (Exception ex)
         {
-          Logging.StaticLog.Write(ex);
+          VALLAREX.BasisApplicationLayer.IO.Logging.StaticLog.Write(ex);
         }
       }
     }

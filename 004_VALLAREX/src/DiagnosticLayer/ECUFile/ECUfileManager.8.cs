@@ -1,15 +1,9 @@
 using System;
-using System.Windows.Documents;
 
 
-using VALLAREX.BasisApplicationLayer.Exceptions;
-using VALLAREX.DiagnosticLayer.ECUFile.DataObjects;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.DeviceDescriptions;
-using VALLAREX.DiagnosticLayer.ByteArrayTransferLayer;
 
-using m = VALLAREX.DiagnosticLayer.ECUFile.ErrorMessages;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

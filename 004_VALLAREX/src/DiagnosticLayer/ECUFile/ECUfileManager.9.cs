@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
-using VALLAREX.DataAccess;
 using VALLAREX.BasisApplicationLayer.Converter;
 using System.Data.SqlClient;
 using System.Data;
@@ -11,8 +10,6 @@ using VALLAREX.BasisApplicationLayer.Defines;
 using System.Windows;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
-using System.Windows.Threading;
-using VALLAREX.BasisApplicationLayer.Functions;
 
 
 namespace VALLAREX.DiagnosticLayer.ECUFile

@@ -17,9 +17,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
         /// <summary>
         /// Diese Klasse dient zum Parsen der KWP-ECU-Datei im DIWA5 Format (Test 2)
         /// </summary>
-        internal class ECUfileParserDIWA5Format2
+        internal partial class ECUfileParserDIWA5Format2
         {
-            private CIniFileAccess objIniFileAccess;
 
             /// <summary>
             /// Diese Funktion dient zum Parsen der Runtimedata aus der 
@@ -509,7 +508,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         // The average speed goes into slot Defines.AvergaeSpeedSORT_Position, not
                         // necessarily into the extra last slot. That index has to lie within the
                         // new length + 1.
-                        aa[Defines.AvergaeSpeedSORT_Position, 0] = averspeed;
+                        aa[RuntimeData.Defines.AvergaeSpeedSORT_Position, 0] = averspeed;
                         runtimedata.DataFields[0].Values = aa;
                     }
                     catch (Exception exception)

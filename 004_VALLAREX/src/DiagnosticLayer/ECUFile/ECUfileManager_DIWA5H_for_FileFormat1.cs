@@ -2,13 +2,8 @@ using System;
 using VALLAREX.BasisApplicationLayer.IO;
 using System.Collections.Generic;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.Server.Common.DataMapper;
-using VALLAREX.DiagnosticLayer.ECUFile.Defines;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasisApplicationLayer.Logger;
-using VALLAREX.DiagnosticLayer.DiagnosticManager.DiagJob;
-using VALLAREX.Server.Common.DataMapper.DataMapper;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -5,8 +5,6 @@ using System.IO.Compression;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.Defines;
 
-using VALLAREX.DiagnosticLayer.Comm;
-using VALLAREX.DiagnosticLayer.Comm.SubClasses;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

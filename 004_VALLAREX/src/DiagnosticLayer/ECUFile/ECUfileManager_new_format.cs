@@ -6,11 +6,9 @@ using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.PCSComm;
 
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.VehicleDiagnostic;
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {
     public partial class ECUfileManager : IECUFileManager

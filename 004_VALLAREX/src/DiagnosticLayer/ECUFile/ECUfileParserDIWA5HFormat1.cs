@@ -5,7 +5,7 @@ using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.Messaging;
+using Converter = VALLAREX.BasisApplicationLayer.Converter;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile
 {

@@ -1,8 +1,6 @@
 using System;
 
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.ToolBox;
-using VALLAREX.BasisApplicationLayer.Log;
 
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;

@@ -2,7 +2,6 @@ using System;
 
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.BasisApplicationLayer.Misc;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

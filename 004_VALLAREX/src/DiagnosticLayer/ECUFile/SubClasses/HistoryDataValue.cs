@@ -1,7 +1,6 @@
 using System;
 
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.DebugHandling;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using VALLAREX.BasisApplicationLayer.Misc;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

@@ -1,6 +1,5 @@
 using System;
 
-using VALLAREX.BasisApplicationLayer.Misc;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

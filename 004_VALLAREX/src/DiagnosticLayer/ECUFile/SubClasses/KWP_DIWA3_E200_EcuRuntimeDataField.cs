@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using VALLAREX.BasisApplicationLayer.Misc;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.SituationOutput;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

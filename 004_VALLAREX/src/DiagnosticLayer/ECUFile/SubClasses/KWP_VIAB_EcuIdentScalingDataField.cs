@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.CST;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

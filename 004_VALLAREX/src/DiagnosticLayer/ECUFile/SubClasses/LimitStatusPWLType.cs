@@ -1,6 +1,6 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {
-    public enum limitStatusPWLType
+    public enum LimitStatusPWLType
     {
         no_limitation = 0,
         maximum_power_limit_reached = 1,

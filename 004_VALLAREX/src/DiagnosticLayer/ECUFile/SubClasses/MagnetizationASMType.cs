@@ -1,6 +1,6 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {
-    public enum magnetizationASMType
+    public enum MagnetizationASMType
     {
         demagnetized_machine = 0,
         partially_magnetized_machine = 1,

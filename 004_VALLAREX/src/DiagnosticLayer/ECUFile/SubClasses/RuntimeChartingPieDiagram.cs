@@ -1,5 +1,4 @@
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.DebugHandling;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

@@ -1,6 +1,6 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {
-    public enum stateDeviceASMType
+    public enum StateDeviceASMType
     {
         IDLE = 0,
         READY = 1,

@@ -1,6 +1,6 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {
-    public enum stateDeviceESType
+    public enum StateDeviceESType
     {
         IDLE = 0,
         READY = 1,

@@ -1,6 +1,6 @@
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {
-    public enum stateDeviceManagerType
+    public enum StateDeviceManagerType
     {
         DVM_INIT = 0,
         DVM_IDLE = 1,

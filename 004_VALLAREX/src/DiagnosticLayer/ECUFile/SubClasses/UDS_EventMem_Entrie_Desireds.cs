@@ -1,11 +1,7 @@
 using System;
 
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.Helper;
 
-using VALLAREX.DiagnosticLayer.ECUFile.Messages;
-using VALLAREX.DiagnosticLayer.XMLFileRead.DataClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.Enums;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

@@ -37,7 +37,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         Enlarged,
         Concurrent,
         Custom,
-        NotDefined
+        NotDefined,
+        DIWAhybrid
     };
     /// <summary>
     /// Only the first three members are real storage states, with the values 0 to 2 noted beside
@@ -49,7 +50,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         NotStored, //0
         Stored, //1
         Cleared, //2
-        NotDefined
+        NotDefined,
+        noDTCDetected,
+        DTCNotPresent,
+        DTCMaturingIntermittent,
+        DTCPresent
     };
 
     /// <summary>

@@ -1,7 +1,4 @@
-using VALLAREX.BasisApplicationLayer.Helper;
 
-using VALLAREX.DiagnosticLayer.ECUFile.Messages;
-using VALLAREX.DiagnosticLayer.XMLFileRead.DataClasses;
 
 namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
 {

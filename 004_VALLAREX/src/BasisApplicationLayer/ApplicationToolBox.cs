@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using System.Resources;
 using System.Windows.Forms;
-using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.Message;
-using VALLAREX.BasisApplicationLayer.FileSystem;
-using VALLAREX.BasisApplicationLayer.ReaderDLL.Communication;
 
 namespace VALLAREX.BasisApplicationLayer
 {

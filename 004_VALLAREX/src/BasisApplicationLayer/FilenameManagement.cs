@@ -49,10 +49,10 @@ namespace VALLAREX.BasisApplicationLayer
 
                 // The runtime text file exists per language only for German; every other language
                 // falls back to the English file.
-                if (objSettings.AllSettings.ApplicationSets.ActualControlLanguage == BasisApplicationLayer.Defines.ELanguage.German)
+                if (objSettings.AllSettings.ApplicationSets.ActualControlLanguage == LanguageCodesControl.german)
                     strPathReporterRuntime = System.IO.Path.Combine(objSettings.AllSettings.PathsAndFilesSets.PathLanguageFiles, "BDaxels_" + objSettings.AllSettings.ApplicationSets.ActualControlLanguage.ToString() + ".xml");
                 else
-                    strPathReporterRuntime = System.IO.Path.Combine(objSettings.AllSettings.PathsAndFilesSets.PathLanguageFiles, "BDaxels_" + "en" + ".xml");
+                    strPathReporterRuntime = System.IO.Path.Combine(objSettings.AllSettings.PathsAndFilesSets.PathLanguageFiles, "BDaxels_" + LanguageCodesControl.english.ToString() + ".xml");
 
                 strPathEOLXML = System.IO.Path.Combine(objSettings.AllSettings.PathsAndFilesSets.PathLanguageFiles, "EOL_" + objSettings.AllSettings.ApplicationSets.ActualControlLanguage.ToString() + ".xml");
                 // Unlike the other files, the event file is taken from the event INI folder rather

@@ -5,6 +5,8 @@ using VALLAREX.BasisApplicationLayer.IO.Logging;
 
 namespace VALLAREX.BasisApplicationLayer
 {
+    public delegate void StaticInstanceChangedEvent(object sender, StaticInstanceChangedArgs e);
+
     /// <summary>
     /// Carries the name and the higher ID of the newer instance that registered under the same
     /// name.

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using System.Security.Principal;
 using System.Threading;
 using System.Globalization;
+using System.Linq;
+using System.Security.Claims;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
 
@@ -40,9 +42,9 @@ namespace VALLAREX.BasisApplicationLayer.ApplicationInformation
                 Assembly objAssembly;
                 objAssembly = Assembly.GetExecutingAssembly();
 
-                // Reads the type library GUID from the executing assembly, so the value comes from
+                // Reads the type library GUID (the Guid attribute) of the executing assembly, so the value comes from
                 // this library's assembly even when a different executable hosts it.
-                strApplicationGUID = Marshal.GetTypeLibGuidForAssembly(objAssembly).ToString();
+                strApplicationGUID = new Guid(((GuidAttribute)Attribute.GetCustomAttribute(objAssembly, typeof(GuidAttribute))).Value).ToString();
                 // Name and version are fixed literals rather than read from assembly attributes,
                 // so changing the build version does not change what is reported here.
                 strApplicationName = "BRAROLIA";
@@ -80,9 +82,9 @@ namespace VALLAREX.BasisApplicationLayer.ApplicationInformation
                 // still sends every field, the paths included, to the fallback values.
                 iApplicationCurrentProcessID = Process.GetCurrentProcess().Id;
                 strApplicationCurrentUser = WindowsIdentity.GetCurrent().Name.ToString();
-                // User can be null for some identities; ToString would then throw and the whole
-                // gathering step would fall back to the error values.
-                strApplicationCurrentUserSID = WindowsIdentity.GetCurrent().User.ToString();
+                // The SID is read from the identity's primary SID claim; where the identity has no
+                // SID (Mono), the value stays null.
+                strApplicationCurrentUserSID = WindowsIdentity.GetCurrent().Claims.Where(c => c.Type == ClaimTypes.PrimarySid).Select(c => c.Value).FirstOrDefault();
                 bApplicationCurrentUserIsGuest = WindowsIdentity.GetCurrent().IsGuest;
 
 

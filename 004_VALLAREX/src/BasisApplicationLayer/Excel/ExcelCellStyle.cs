@@ -5,7 +5,27 @@ namespace VALLAREX.BasisApplicationLayer.Excel
         Normal = 0,
         Bold=1,
         Italic=2,
-        BoldAndItalic=3
+        BoldAndItalic=3,
+        Underline=4
+    }
+    /// <summary>
+    /// Horizontal alignment of a cell (Mid is centred).
+    /// </summary>
+    public enum Alignement
+    {
+        Left=0,
+        Right=1,
+        Mid=2
+    }
+    /// <summary>
+    /// Kind of value a cell holds; Number is the default.
+    /// </summary>
+    public enum ValueTyp
+    {
+        Number=0,
+        String=1,
+        Link=2,
+        Percent=3
     }
     /// <summary>
     /// Content is 0, so the default style value is the zero value.

@@ -194,7 +194,7 @@ namespace VALLAREX.BasisApplicationLayer.Excel
                                                 // With borders all four sides get a thin continuous
                                                 // line; without, an empty Borders element is
                                                 // written.
-                                                if (itemDrawborders == DrawBorders.yes)
+                                                if (itemDrawborders == DrawBorders.all)
                                                 {
                                                     XmlWrite.WriteStartElement("Borders");
 

@@ -1,6 +1,3 @@
-using VALLAREX.BasisApplicationLayer.Tools;
-using VALLAREX.BasisApplicationLayer.ErrorLogger;
-using VALLAREX.BasisApplicationLayer.Resources.Language;
 using VALLAREX.BasisApplicationLayer.Defines;
 
 namespace VALLAREX.BasisApplicationLayer.IO

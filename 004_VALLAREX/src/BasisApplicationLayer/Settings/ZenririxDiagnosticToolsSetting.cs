@@ -1,9 +1,7 @@
 namespace VALLAREX.BasisApplicationLayer.Settings
 {
-    using CommonLayer;
     using System.Linq;
     using System.Xml.Serialization;
-    using VALLAREX.BasisApplicationLayer.Messaging;
 
     /// <summary>
     /// The object that represents the settings of the VALLAREX application.

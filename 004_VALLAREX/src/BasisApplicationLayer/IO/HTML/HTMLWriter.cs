@@ -1841,7 +1841,7 @@ namespace VALLAREX.BasisApplicationLayer.IO.HTML
                 {
                     // Pages whose ID equals Constants.strNotAvailable get no ID attribute. All
                     // other pages carry their ID so script or CSS can address the tab.
-                    if (page.ID == Constants.strNotAvailable)
+                    if (page.ID == Defines.Constants.strNotAvailable)
                     {
                         if (page.Current)
                         {
@@ -1888,7 +1888,7 @@ namespace VALLAREX.BasisApplicationLayer.IO.HTML
 
                 pages.ForEach((page) =>
                     {
-                        if (page.ID == Constants.strNotAvailable)
+                        if (page.ID == Defines.Constants.strNotAvailable)
                         {
                             if (page.Current)
                             {
@@ -1926,7 +1926,7 @@ namespace VALLAREX.BasisApplicationLayer.IO.HTML
 
                 pages.ForEach((page) =>
                     {
-                        if (page.ID == Constants.strNotAvailable)
+                        if (page.ID == Defines.Constants.strNotAvailable)
                         {
                             if (page.Current)
                             {

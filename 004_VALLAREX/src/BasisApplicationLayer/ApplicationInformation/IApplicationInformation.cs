@@ -1,0 +1,9 @@
+namespace VALLAREX.BasisApplicationLayer.ApplicationInformation
+{
+    /// <summary>
+    /// Contract of CApplicationInformation.
+    /// </summary>
+    public interface IApplicationInformation
+    {
+    }
+}

@@ -38,6 +38,123 @@ namespace ActXIMFLib
     [ComImport]
     public interface _DActXIMF
     {
+        [DispId(18)]
+        string ConnectType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(19)]
+        int lActiveInterface
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(20)]
+        string SaxVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(21)]
+        bool SaxIsBusy
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(22)]
+        string SaxECUDataFilename
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(23)]
+        int SaxPortNumber
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(24)]
+        string SaxECUDataPathname
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(25)]
+        string SaxIniFilename
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(26)]
+        bool SaxRemote
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(27)]
+        bool SaxRemoteServer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(28)]
+        string SaxRemoteServerAddress
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(29)]
+        int SaxFormat
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        [DispId(30)]
+        int SaxUploadFormat
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
         /// <summary>
         /// PreserveSig with a void return means a failing HRESULT from the control is not turned
         /// into an exception here. Callers must learn about failure through events or out values.
@@ -157,6 +274,32 @@ namespace ActXIMFLib
         [DispId(17)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void TestFunction();
+    }
+
+    /// <summary>
+    /// Coclass interface of the control: the dispatch interface and its events, created as
+    /// ActXIMFClass.
+    /// </summary>
+    [Guid("9D875A6F-C2C1-4DE1-9E06-AF55505A60A0")]
+    [CoClass(typeof(ActXIMFClass))]
+    [ComImport]
+    public interface ActXIMF : _DActXIMF, _DActXIMFEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// .NET events of the source interface _DActXIMFEvents, typed by the delegates above.
+    /// </summary>
+    [ComEventInterface(typeof(_DActXIMFEvents), typeof(_DActXIMFEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _DActXIMFEvents_Event
+    {
+        event _DActXIMFEvents_TestEventEventHandler TestEvent;
+        event _DActXIMFEvents_SaxStatusMessageEventHandler SaxStatusMessage;
+        event _DActXIMFEvents_SaxDataChangedEventHandler SaxDataChanged;
+        event _DActXIMFEvents_SaxRefreshDownloadProgressEventHandler SaxRefreshDownloadProgress;
+        event _DActXIMFEvents_SaxLoadProgressEventHandler SaxLoadProgress;
+        event _DActXIMFEvents_SaxRemoteNotifyEventHandler SaxRemoteNotify;
     }
 
     /// <summary>

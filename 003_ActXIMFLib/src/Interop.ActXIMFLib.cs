@@ -20,6 +20,135 @@ namespace ActXIMFLib
     [ComSourceInterfaces("ActXIMFLib._DActXIMFEvents\0\0")]
     public class ActXIMFClass : _DActXIMF, ActXIMF, _DActXIMFEvents_Event
     {
+        public virtual extern event _DActXIMFEvents_TestEventEventHandler TestEvent;
+
+        public virtual extern event _DActXIMFEvents_SaxStatusMessageEventHandler SaxStatusMessage;
+
+        public virtual extern event _DActXIMFEvents_SaxDataChangedEventHandler SaxDataChanged;
+
+        public virtual extern event _DActXIMFEvents_SaxRefreshDownloadProgressEventHandler SaxRefreshDownloadProgress;
+
+        public virtual extern event _DActXIMFEvents_SaxLoadProgressEventHandler SaxLoadProgress;
+
+        public virtual extern event _DActXIMFEvents_SaxRemoteNotifyEventHandler SaxRemoteNotify;
+
+        [DispId(18)]
+        public virtual extern string ConnectType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(19)]
+        public virtual extern int lActiveInterface
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(20)]
+        public virtual extern string SaxVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(21)]
+        public virtual extern bool SaxIsBusy
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(22)]
+        public virtual extern string SaxECUDataFilename
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(23)]
+        public virtual extern int SaxPortNumber
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(24)]
+        public virtual extern string SaxECUDataPathname
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(25)]
+        public virtual extern string SaxIniFilename
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(26)]
+        public virtual extern bool SaxRemote
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(27)]
+        public virtual extern bool SaxRemoteServer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(28)]
+        public virtual extern string SaxRemoteServerAddress
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(29)]
+        public virtual extern int SaxFormat
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(30)]
+        public virtual extern int SaxUploadFormat
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
+
         /// <summary>Shows the XIMF info box [AboutBox]</summary>
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

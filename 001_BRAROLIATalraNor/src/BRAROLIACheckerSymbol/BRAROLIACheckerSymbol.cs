@@ -20,16 +20,16 @@ namespace BRAROLIA.TalraNor.BRAROLIACheckerSymbol
 
                 switch (MyState)
                 {
-                    case SymbolState.Idle: api = BRAROLIA.UIAnwendungen.TalraNor.TalraNorResource.IsIdle;
+                    case SymbolState.Idle: api = BRAROLIA.TalraNor.TalraNorResource.IsIdle;
                         break;
-                    case SymbolState.NotOk: api = BRAROLIA.UIAnwendungen.TalraNor.TalraNorResource.IsNotOK;
+                    case SymbolState.NotOk: api = BRAROLIA.TalraNor.TalraNorResource.IsNotOK;
                         break;
-                    case SymbolState.OK: api= BRAROLIA.UIAnwendungen.TalraNor.TalraNorResource.IsOK;
+                    case SymbolState.OK: api= BRAROLIA.TalraNor.TalraNorResource.IsOK;
                         break;
                     // OKreservation is shown with the processing image.
-                    case SymbolState.OKreservation: api = BRAROLIA.UIAnwendungen.TalraNor.TalraNorResource.IsProcessing;
+                    case SymbolState.OKreservation: api = BRAROLIA.TalraNor.TalraNorResource.IsProcessing;
                         break;
-                    default: api = BRAROLIA.UIAnwendungen.TalraNor.TalraNorResource.IsIdle;
+                    default: api = BRAROLIA.TalraNor.TalraNorResource.IsIdle;
                         break;
                 }
 

@@ -59,6 +59,7 @@ namespace VALLAREX.Tests.ECUFile
             Assert.Equal(ECUHardwareTyp.E300, ecu.HardwareTyp);
             Assert.Equal(format, ecu.FileFormat);
             Assert.Equal("DS0815", ecu.Dataset);
+            Assert.Equal(12304, ecu.SoftwareVersion); // TheSoftware "E300- 1.23.4.5"
             Assert.Equal(new DateTime(2013, 5, 1, 12, 30, 0), ecu.DateTime);
             AssertDiwa5Family(ecu.EventMemory, ecu.IdentificationData, ecu.DataSetData, ecu.GPS);
 

@@ -39,6 +39,32 @@ namespace VALLAREX.Tests.Cleaner
         }
 
         [Fact]
+        public void InstallStartsTheWizardOfTheTargetFolder()
+        {
+            string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ZenririxDiagnosticTools");
+            Directory.CreateDirectory(data);
+            string cache = Path.Combine(data, "IFMConfiguration.xml");
+            File.WriteAllText(cache, "<cache/>");
+            CleanerInstaller installer = new CleanerInstaller();
+            installer.Context = new InstallContext(null, new[] { "target=" + BuiltFolder });
+            try
+            {
+                Setup.Raise(installer, "OnAfterInstall");
+
+                // The wizard deletes the cached configuration as it opens.
+                for (int i = 0; i < 300 && File.Exists(cache); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.False(File.Exists(cache));
+            }
+            finally
+            {
+                System.Diagnostics.Process.Start("pkill", "-f VALLAREXWizard.exe").WaitForExit();
+            }
+        }
+
+        [Fact]
         public void UninstallStartsTheScannerWithDeleteAndRemovesTheDataFolder()
         {
             string target = Path.Combine(Path.GetTempPath(), "cleaner-" + Guid.NewGuid().ToString("N"));

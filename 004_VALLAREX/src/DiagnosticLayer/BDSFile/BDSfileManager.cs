@@ -170,7 +170,7 @@ namespace VALLAREX.DiagnosticLayer.BDSFile
         {
             try
             {
-                VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA3_E200_BDSRuntimeDataField objRuntimeDataField = new VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA3_E200_BDSRuntimeDataField();
+                KWP_DIWA3_E200_BDSRuntimeDataField objRuntimeDataField = new KWP_DIWA3_E200_BDSRuntimeDataField();
 
                 // Reads all lines of the file and joins them with no separators, so the record is
                 // one run of hex characters.
@@ -253,7 +253,7 @@ namespace VALLAREX.DiagnosticLayer.BDSFile
         {
             try
             {
-                VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA3_E200_BDSRuntimeDataField objRuntimeDataField = new VALLAREX.DiagnosticLayer.ECUFile.SubClasses.KWP_DIWA3_E200_BDSRuntimeDataField();
+                KWP_DIWA3_E200_BDSRuntimeDataField objRuntimeDataField = new KWP_DIWA3_E200_BDSRuntimeDataField();
 
                 string tmpContent = content.Trim();
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Windows.Controls;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

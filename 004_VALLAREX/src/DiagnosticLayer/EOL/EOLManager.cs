@@ -99,7 +99,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                             // values they were loaded with.
                             if (lid21 != null && lidBA != null && lidBB != null && lidBB != null && lidBC != null)
                             {
-                                if (lid21.ResponseTyp == ResponseTyp.IsValid && lidBA.ResponseTyp == ResponseTyp.IsValid && lidBB.ResponseTyp == ResponseTyp.IsValid && lidBC.ResponseTyp == ResponseTyp.IsValid)
+                                if (lid21.ResponseTyp == KWPResponseTyp.PositiveResponse && lidBA.ResponseTyp == KWPResponseTyp.PositiveResponse && lidBB.ResponseTyp == KWPResponseTyp.PositiveResponse && lidBC.ResponseTyp == KWPResponseTyp.PositiveResponse)
                                 {
                                     Int32 i32ParaCounter = 0;
                                     // The counter indexes the same list the foreach walks, so it

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 
-using VALLAREX.BasisApplicationLayer.Log;
 using VALLAREX.BasisApplicationLayer.Defines;
 
 using VALLAREX.DiagnosticLayer.Defines;

@@ -1,6 +1,5 @@
 using System;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.SituationOutput;
 using VALLAREX.DiagnosticLayer.ServiceData;
 
 namespace VALLAREX.DiagnosticLayer.IntelHexFile

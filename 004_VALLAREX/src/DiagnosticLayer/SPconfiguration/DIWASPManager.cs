@@ -71,7 +71,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
                 // returns, even when the EOL data turns out to be invalid.
                 if (lid4BInfo != null)
                 {
-                 if(lid4BInfo.ResponseTyp == KWP_ResponseTyp.Success)
+                 if(lid4BInfo.ResponseTyp == ECUFile.KWPResponseTyp.PositiveResponse)
                     {
                       //ENG configuration
                       EOLManager eolManager = new EOLManager();
@@ -310,11 +310,11 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
                 // missing or was not answered successfully.
                 if (lid0BInfo != null)
                 {
-                  if (lid0BInfo.ResponseTyp == KWP_ResponseTyp.Success)
+                  if (lid0BInfo.ResponseTyp == ECUFile.KWPResponseTyp.PositiveResponse)
                   {
                     // This repeats the condition of the enclosing if, so its else branch can never
                     // run.
-                    if (lid0BInfo.ResponseTyp == KWP_ResponseTyp.Success)
+                    if (lid0BInfo.ResponseTyp == ECUFile.KWPResponseTyp.PositiveResponse)
                     {
                         // The response must split on single spaces into exactly 23 byte tokens;
                         // the field offsets below depend on that layout.

@@ -149,7 +149,7 @@ namespace VALLAREX.DiagnosticLayer.VDDFile
 
                                             // The description file is always looked up in the
                                             // German language variant.
-                                            path = path   + LanguageCodesControl.de.ToString() + ResourceFileMapping.DS_Extension;
+                                            path = path   + LanguageCodesControl.german.ToString() + ResourceFileMapping.DS_Extension;
 
                                             if (File.Exists(path))
                                             {
@@ -170,7 +170,7 @@ namespace VALLAREX.DiagnosticLayer.VDDFile
                                                 path = path.Substring(0, path.IndexOf('['));
                                             }
 
-                                            path = path   + LanguageCodesControl.de.ToString() + ResourceFileMapping.DS_Extension;
+                                            path = path   + LanguageCodesControl.german.ToString() + ResourceFileMapping.DS_Extension;
                                                   
                                             if (File.Exists(path))
                                             {
@@ -191,7 +191,7 @@ namespace VALLAREX.DiagnosticLayer.VDDFile
                                                 path = path.Substring(0, path.IndexOf('['));
                                             }
 
-                                            path = path + LanguageCodesControl.de.ToString() + ResourceFileMapping.DS_Extension;
+                                            path = path + LanguageCodesControl.german.ToString() + ResourceFileMapping.DS_Extension;
 
                                             if (File.Exists(path))
                                             {

@@ -1,0 +1,9 @@
+namespace VALLAREX.DiagnosticLayer.EventTabFile
+{
+    /// <summary>
+    /// Manager of the event table; nothing calls through the interface.
+    /// </summary>
+    public interface IEventTabManager
+    {
+    }
+}

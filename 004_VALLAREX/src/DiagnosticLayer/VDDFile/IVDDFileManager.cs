@@ -1,0 +1,9 @@
+namespace VALLAREX.DiagnosticLayer.VDDFile
+{
+    /// <summary>
+    /// Manager of the VDD file; nothing calls through the interface.
+    /// </summary>
+    public interface IVDDFileManager
+    {
+    }
+}

@@ -47,7 +47,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die \DS\ ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die .DS ähnelt.
         /// </summary>
         internal static string DS_Extension {
             get {
@@ -65,7 +65,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die \INI\ ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die .INI ähnelt.
         /// </summary>
         internal static string EventINI_Extension {
             get {
@@ -74,7 +74,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionDIWA-3e-2xx.INI ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionDIWA-3e-2xx_ ähnelt.
         /// </summary>
         internal static string EventINI_Name_DIWA3E2xx {
             get {
@@ -83,7 +83,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionDIWA-3e-3xx.INI ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionDIWA-3e-3xx_ ähnelt.
         /// </summary>
         internal static string EventINI_Name_DIWA3E3xx {
             get {
@@ -92,7 +92,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionDIWA-5.INI ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionDIWA-5_ ähnelt.
         /// </summary>
         internal static string EventINI_Name_DIWA5 {
             get {
@@ -101,7 +101,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionHybrid.INI ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionHybrid_ ähnelt.
         /// </summary>
         internal static string EventINI_Name_DIWAhybrid {
             get {
@@ -110,7 +110,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionVIAB.INI ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die EventDescriptionVIAB_ ähnelt.
         /// </summary>
         internal static string EventINI_Name_VIAB {
             get {
@@ -119,7 +119,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die \TAB\ ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die .TAB ähnelt.
         /// </summary>
         internal static string EventTab_Extension {
             get {
@@ -128,7 +128,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die DTC_DIWA-3e-2xx.TAB ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die DTC_DIWA-3e-2xx_ ähnelt.
         /// </summary>
         internal static string EventTab_Name_DIWA3E2xx {
             get {
@@ -137,7 +137,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die DTC_DIWA-3e-3xx.TAB ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die DTC_DIWA-3e-3xx_ ähnelt.
         /// </summary>
         internal static string EventTab_Name_DIWA3E3xx {
             get {
@@ -146,7 +146,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die DTC_DIWA_5.TAB ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die DTC_DIWA_5_ ähnelt.
         /// </summary>
         internal static string EventTab_Name_DIWA5 {
             get {
@@ -155,7 +155,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Hybrid.TAB ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Hybrid_ ähnelt.
         /// </summary>
         internal static string EventTab_Name_DIWAhybrid {
             get {
@@ -164,7 +164,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die VIAB.TAB ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die VIAB_ ähnelt.
         /// </summary>
         internal static string EventTab_Name_VIAB {
             get {
@@ -173,7 +173,7 @@ namespace VALLAREX.DiagnosticLayer {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die \VDD\ ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die .VDD ähnelt.
         /// </summary>
         internal static string VDD_Extension {
             get {

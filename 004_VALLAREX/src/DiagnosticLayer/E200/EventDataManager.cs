@@ -93,7 +93,7 @@ namespace VALLAREX.DiagnosticLayer.E200
 
             // The help folder is the descriptions path plus the current help language plus
             // "EventHelp".
-            strPath = System.IO.Path.Combine(this.objSettings.AllSettings.PathsAndFilesSets.PathDescFiles, this.objSettings.AllSettings.ApplicationSets.ActualHelpDescLanguage.ToString() + "\\EventHelp\\");
+            strPath = System.IO.Path.Combine(this.objSettings.AllSettings.PathsAndFilesSets.PathDescFiles, this.objSettings.AllSettings.ApplicationSets.ActualHelpDescLanguage.ToString(), "EventHelp");
 
             // Several locations share or swap help pages (61 and 62 both use "000039_", 35 and 36
             // are crossed), so this table cannot be derived from the location number.

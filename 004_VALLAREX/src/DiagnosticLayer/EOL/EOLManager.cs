@@ -15,7 +15,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
     {
 
         
-        private const string cstrFilenameEOL = "DIWA5_EOL.xml";
+        private const string cstrFilenameEOL = "Diwa5_EOL.xml";
         private const string cstrEOLdefTagTopHirarchie = "ZenririxDiagnosticToolsEOL";
         private const string cstrEOLdefTagfileInfo = "ConfigFileInformation";
         private const string cstrEOLdefTagVersion = "EOLConfigVersion";

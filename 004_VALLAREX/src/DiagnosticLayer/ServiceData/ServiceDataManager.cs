@@ -23,7 +23,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
         public ServiceDataManager()
         {
             //Settings Init
-            objSettings = new ZenririxDiagnosticToolsSetting();
+            objSettings = new Settings().AllSettings;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
                 DataSet objDataSet = new DataSet("Test Set");
 
                 FileStream objASignalReadStream = new FileStream(strFileFullPathXMLService, FileMode.Open);
-                XmlReader objXmlReader = new XmlTextReader(objASignalReadStream) { XmlResolver = null };
+                XmlReader objXmlReader = XmlReader.Create(objASignalReadStream, settings);
 
                 objDataSet.ReadXml(objXmlReader);
                 objXmlReader.Close();

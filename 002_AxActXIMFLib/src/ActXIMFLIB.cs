@@ -11,7 +11,7 @@ namespace AxActXIMFLib
     [DefaultEvent("TestEvent")]
     [AxHost.ClsidAttribute("{3b0e7765-2aae-4ab8-8ac5-c6aab4d4c260}")]
     [DesignTimeVisible(true)]
-    public class AxActXIMF : System.Windows.Forms.AxHost
+    public partial class AxActXIMF : System.Windows.Forms.AxHost
     {
         /// <summary>
         /// This stays null until AttachInterfaces runs. Every member checks it first and throws

@@ -9,7 +9,6 @@ using VALLAREX.BasisApplicationLayer.Security;
 using VALLAREX.BasisApplicationLayer.IO.XML;
 using VALLAREX.ZenririxBrowser;
 using System.Runtime.InteropServices;
-using VALLAREX.DiagnosticLayer.ProtocolLayer;
 using VALLAREX.DiagnosticLayer.Defines;
 using BRAROLIA.DisplayCorrect;
 using System.IO;
@@ -324,11 +323,12 @@ namespace VALLAREX.EOL
       }
 
       /// <summary>
-      /// Raised by the manager during a read or write. The value is assigned to the progress bar
-      /// directly.
+      /// Raised by the manager during a read or write. The value is assigned to the progress bar.
       /// </summary>
       void EolManagerProgressEvent(object sender, ProgressEventArgs e)
       {
+         // The manager raises this on the read or write worker thread; the bar is set on the GUI thread.
+         if (InvokeRequired) { BeginInvoke(new EOLManagerProgressHandler(EolManagerProgressEvent), sender, e); return; }
          braroliaProgressBar1.Value = e.Progress;
       }
       /// <summary>
@@ -337,6 +337,7 @@ namespace VALLAREX.EOL
       /// </summary>
       void EolManagerConnectionStateEvent(object sender, ConnectStateEventArgs e)
       {
+         if (InvokeRequired) { BeginInvoke(new EOLManagerConnectionStateHandler(EolManagerConnectionStateEvent), sender, e); return; }
          string null_values = "                                      ";
          if (e.iState == InterfaceConnectionState.ReadData)
          {
@@ -379,7 +380,7 @@ namespace VALLAREX.EOL
          this.IgnoreEOL_Enable_EOL_Sel = MySettings.AllSettings.EOLSets.EOLIgnoreEditDataset;
 
          Assembly myAssembly = Assembly.GetExecutingAssembly();
-         string myGuidString = Marshal.GetTypeLibGuidForAssembly(myAssembly).ToString();
+         string myGuidString = new Guid(((GuidAttribute)Attribute.GetCustomAttribute(myAssembly, typeof(GuidAttribute))).Value).ToString();
          string myApplicationName = Application.ProductName;
          string myApplicationVersion = Application.ProductVersion;
          string myApplicationPath = Application.ExecutablePath;
@@ -621,28 +622,28 @@ namespace VALLAREX.EOL
                // the German Name, and an empty Name falls back to "???".
                switch (LanguageControl)
                {
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Deutsch:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.german:
                      Text = EOLDataSet[i].Name;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.English:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.english:
                      Text = EOLDataSet[i].NameEN;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Espaniol:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.spanish:
                      Text = EOLDataSet[i].NameES;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Francaise:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.french:
                      Text = EOLDataSet[i].NameFR;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Italiano:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.italian:
                      Text = EOLDataSet[i].NameIT;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Polish:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.polish:
                      Text = EOLDataSet[i].NamePL;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Russian:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.russian:
                      Text = EOLDataSet[i].NameRU;
                      break;
-                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.Turkish:
+                  case VALLAREX.BasisApplicationLayer.LanguageCodesControl.turkish:
                      Text = EOLDataSet[i].NameTR;
                      break;
                   default:
@@ -1462,12 +1463,12 @@ namespace VALLAREX.EOL
                if ((int)EOLDataSet[DataGridIndex].Table.Rows[RowCounter][4] != (int)EOLDataSet[DataGridIndex].Table.Rows[RowCounter][5])
                {
                   EOLDataSet[DataGridIndex].Table.Rows[RowCounter][DefCoLParameterDefValueDiff] = true;
-                  EOLDataSet[DataGridIndex].Table.Rows[RowCounter][22] = Resource.SetFillSimple;
+                  EOLDataSet[DataGridIndex].Table.Rows[RowCounter][22] = global::EOL.Properties.Resources.SetFillSimple;
                }
                else
                {
                   EOLDataSet[DataGridIndex].Table.Rows[RowCounter][DefCoLParameterDefValueDiff] = false;
-                  EOLDataSet[DataGridIndex].Table.Rows[RowCounter][22] = Resource.SetEmptySimple;
+                  EOLDataSet[DataGridIndex].Table.Rows[RowCounter][22] = global::EOL.Properties.Resources.SetEmptySimple;
 
                }
             }
@@ -1867,7 +1868,7 @@ namespace VALLAREX.EOL
          try
          {
             HelpLink = System.IO.Path.Combine(MySettings.AllSettings.PathsAndFilesSets.PathDescFiles,
-                                              LanguageHelp.ToString() + "\\ProgHelp\\EOL_" + (LanguageHelp).ToString() + ".htm");
+                                              LanguageHelp.ToString(), "ProgHelp", "EOL_" + (LanguageHelp).ToString() + ".htm");
 
             // Nothing is shown when the help file for the chosen language does not exist.
             if (File.Exists(HelpLink))

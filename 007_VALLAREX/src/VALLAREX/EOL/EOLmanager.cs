@@ -7,8 +7,6 @@ using System.Xml;
 using System.Windows.Forms;
 using System.IO;
 using System.Resources;
-using ZenririxBrowser;
-using ZenririxBrowser.OBraum;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.Defines;
@@ -146,7 +144,7 @@ namespace VALLAREX.EOL
 							RequestStringList.Add(NewRequestString);
 							// The label shown in the result window follows the UI language: the
 							// German name for GER, the English name for every other language.
-							if( Language == LanguageCodesControl.GER)
+							if( Language == LanguageCodesControl.german)
 							{
 								RequestStringNameList.Add(NewData[i].Name);
 							
@@ -185,11 +183,11 @@ namespace VALLAREX.EOL
 					{
 						// Positive is assumed first; only a negative response switches to the red
 						// icon and the NRC text.
-						Image img = Resource.GreenIconCenter;
+						Image img = global::EOL.Properties.Resources.GreenIconCenter;
 						string str = "PositivResponse";
 						if( Response[i].ECUResponseTyp == VALLAREX.EOL.ProtocolLayer.ECUResponseTyps.NegativeResponse)
 						{
-							img = Resource.RedIconCenter;
+							img = global::EOL.Properties.Resources.RedIconCenter;
 							str = Response[i].InfoStringNRC;
 						}
 						newtable.Rows.Add( new Object[] {rsn[i],img,str,rs[i].Trim(), Response[i].FullResponseString.Trim()});
@@ -864,6 +862,7 @@ namespace VALLAREX.EOL
 			switch( diagob)
 			{
 				case VALLAREX.DiagnosticLayer.Defines.ProjectTyp.BIS5:
+				case VALLAREX.DiagnosticLayer.Defines.ProjectTyp.Diagnostic:
 					return Path.Combine(MySettings.AllSettings.PathsAndFilesSets.PathEOLDefinition,"Diwa5_EOL.xml");
 			}
 			return Str_ErrorMarker;
@@ -1251,7 +1250,7 @@ namespace VALLAREX.EOL
 				Str[0] = RequestString;
 				VALLAREX.EOL.ProtocolLayer.RequestResponse[] Response;
 				Response = ProtocolLayerOB.SendRequestMethode( Str);
-				if( Response[0].ECUResponseTyp == ECUResponseTyps.PositivResponse)
+				if( Response[0].ECUResponseTyp == ECUResponseTyps.PositiveResponse)
 				{	// Get the values
 					string Hex = Response[0].FullResponseString.Trim();
 					string[] Split = new string[Hex.Split(' ').Length];

@@ -7,16 +7,55 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Windows;
 
-using VALLAREXBrarolia;
-using VALLAREXDataBase;
-using VALLAREXDiagnosticFramework;
-using VALLAREXDiagnosticFramework.DataConnector; // notwending für XIMFconnector
 
 //andere Librarys
 using AxActXIMFLib;
 using Microsoft.Win32;
 
 namespace VALLAREX.EOL {
+    #region Enum's and delegates
+    /// <summary>
+    /// Data type of an EOL parameter, as named in the TYP element of the definition file:
+    /// unsigned/signed char, unsigned/signed short, a 2-bit field and a code byte.
+    /// </summary>
+    public enum EOLparameterTyps
+    {
+        unknown,
+        UC,
+        SC,
+        US,
+        SS,
+        BIN,
+        COD
+    }
+
+    /// <summary>
+    /// State of a value read from the ECU, by the bands of its type.
+    /// </summary>
+    public enum EOLparameterState
+    {
+        OK,
+        OutOfRange,
+        ErrorIndicator,
+        NotAvailable,
+        CouldNotRead,
+        NotInSoftwareVersion
+    }
+
+    /// <summary>
+    /// A flag that may be unknown (not read from the ECU).
+    /// </summary>
+    public enum Tristate
+    {
+        tunknown,
+        ttrue,
+        tfalse
+    }
+
+    public delegate void EOLManagerProgressHandler(object sender, VALLAREX.EOL.ProtocolLayer.ProgressEventArgs e);
+    public delegate void EOLManagerConnectionStateHandler(object sender, VALLAREX.EOL.ProtocolLayer.ConnectStateEventArgs e);
+    #endregion Enum's and delegates
+
     #region Struct's
     /// <summary>
     /// A value type, so assigning an EOLparameter or reading one out of an array gives a copy;

@@ -1083,4 +1083,27 @@ namespace VALLAREX.EOL.ProtocolLayer
             }
         }
     }
+    /// <summary>
+    /// Phase of the connection to the interface and of the running transfer.
+    /// </summary>
+    public enum InterfaceConnectionState
+    {
+        StartUp,
+        StartIConnection,
+        FinishedIConnection,
+        InterfaceFound,
+        InterfaceNotFound,
+        ReadData,
+        WriteData
+    }
+    /// <summary>
+    /// Kind of the ECU's answer to one request.
+    /// </summary>
+    public enum ECUResponseTyps
+    {
+        PositiveResponse,
+        NegativeResponse
+    }
+    public delegate void ProtocolEventHandlerProgress(object sender, ProgressEventArgs e);
+    public delegate void ConnectenStateEventHandler(object sender, ConnectStateEventArgs e);
 }

@@ -1,5 +1,4 @@
 using System;
-using VALLAREX.BasisApplicationLayer.Enums;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Settings;
 

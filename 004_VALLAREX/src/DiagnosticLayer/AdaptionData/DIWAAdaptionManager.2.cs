@@ -1,5 +1,4 @@
 using System;
-using VALLAREX.DiagnosticLayer.GUIData.Enum;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

@@ -1,5 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData {

@@ -1,6 +1,5 @@
 using System;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
-using VALLAREX.DiagnosticLayer.ESCM;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

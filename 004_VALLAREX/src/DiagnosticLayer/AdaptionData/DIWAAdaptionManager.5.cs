@@ -1,8 +1,5 @@
 using System;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
-using VALLAREX.BasisApplicationLayer.Structures;
-using VALLAREX.DiagnosticLayer.DiagJob;
-using VALLAREX.DiagnosticLayer.Results;
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {
     public partial class DIWAAdaptionManager : IDIWAAdaptionManager

@@ -1,8 +1,6 @@
 using System;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
-using VALLAREX.DiagnosticLayer.EFLEDiagnosis;
 
-using VALLAREX.AbstractionLayers.APIInterfaces.Diagnostic;
 using AbstractionLayer = VALLAREX.DiagnosticLayer.AdaptionData;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData

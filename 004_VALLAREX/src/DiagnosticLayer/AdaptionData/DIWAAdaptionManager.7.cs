@@ -1,6 +1,5 @@
 using System;
 using VALLAREX.BasisApplicationLayer.IO.Logging;
-using VALLAREX.DIWABACodeAPI;
 
 namespace VALLAREX.DiagnosticLayer.AdaptionData
 {

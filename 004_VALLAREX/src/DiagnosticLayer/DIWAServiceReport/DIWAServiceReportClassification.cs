@@ -1,5 +1,4 @@
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.DebugHandling;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasisApplicationLayer.Settings;
 

@@ -2,7 +2,6 @@ using System;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.ECUIdentData;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 

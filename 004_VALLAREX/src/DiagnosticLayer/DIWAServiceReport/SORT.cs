@@ -1,5 +1,4 @@
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.DebugHandling;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 namespace VALLAREX.DiagnosticLayer.DIWAServiceReport

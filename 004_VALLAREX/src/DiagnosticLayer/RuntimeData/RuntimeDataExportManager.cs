@@ -58,25 +58,25 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                 public RuntimeDataExportManager()
                 {
                     blueStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxBlueMid;
-                    blueStyle.borders = DrawBorders.yes;
+                    blueStyle.borders = DrawBorders.all;
 
                     blueBrightStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxBlueLight;
-                    blueBrightStyle.borders = DrawBorders.yes;
+                    blueBrightStyle.borders = DrawBorders.all;
 
                     redStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxRed;
-                    redStyle.borders = DrawBorders.yes;
+                    redStyle.borders = DrawBorders.all;
 
                     yellowStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxYellow;
-                    yellowStyle.borders = DrawBorders.yes;
+                    yellowStyle.borders = DrawBorders.all;
 
                     whiteStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxWhite;
-                    whiteStyle.borders = DrawBorders.yes;
+                    whiteStyle.borders = DrawBorders.all;
 
                     grayStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxGrayDark;
-                    grayStyle.borders = DrawBorders.yes;
+                    grayStyle.borders = DrawBorders.all;
 
                     grayBrightStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxGrayLight;
-                    grayBrightStyle.borders = DrawBorders.yes;
+                    grayBrightStyle.borders = DrawBorders.all;
 
                     headerStyle.ZenririxColorScheme = ZenririxColorCellStyles.ZenririxBlueDark;
                     headerStyle.CellTyp = Celltyp.Header;

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using VALLAREX.BasisApplicationLayer.Settings;
+using VALLAREX.DiagnosticLayer.ECUFile;
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+using VALLAREX.Tests.Basis;
+
+namespace VALLAREX.Tests.Analysis
+{
+    /// <summary>
+    /// The analysis reads the shared settings, so its tests run in the "basis" collection: each
+    /// starts from default settings and leaves the machine's settings files as they were found.
+    /// </summary>
+    public abstract class AnalysisTest : IDisposable
+    {
+        private readonly Dictionary<string, byte[]> machineFiles = new Dictionary<string, byte[]>();
+
+        protected AnalysisTest()
+        {
+            BasisMachine.Prepare();
+            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
+                machineFiles[file] = File.ReadAllBytes(file);
+            Settings settings = new Settings();
+            settings.AllSettings = new ZenririxDiagnosticToolsSetting();
+        }
+
+        protected static ZenririxDiagnosticToolsSetting AllSettings
+        {
+            get { return new Settings().AllSettings; }
+        }
+
+        public void Dispose()
+        {
+            new Settings().AllSettings = null;
+            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
+                if (!machineFiles.ContainsKey(file)) File.Delete(file);
+            foreach (KeyValuePair<string, byte[]> file in machineFiles)
+                File.WriteAllBytes(file.Key, file.Value);
+        }
+    }
+
+    /// <summary>
+    /// Builds DIWA5 ECU files with runtime data: the sample DIWA5_Format1.ecu of the ECU file tests
+    /// plus a [DataBlock3] in the ECU's layout (4-byte little-endian words; a header word
+    /// "columns rows ID 00" before each field, whose values follow column by column; the key
+    /// figure field 0 comes first without an ID).
+    /// </summary>
+    internal static class RuntimeFile
+    {
+        /// <summary>
+        /// Key figure field 0 of runtime version 8 (so no correction factors), axle and tyre
+        /// parameters 500; figures are set by their position. The loader adds the average SORT
+        /// speed (position 50) from the mileage (12) and the time of field 0x50.
+        /// </summary>
+        public static int[] KeyFigures(params int[] positionValue)
+        {
+            int[] keys = new int[50];
+            keys[0] = 8 * 65535;
+            keys[2] = 500;
+            keys[3] = 500;
+            keys[4] = 500;
+            for (int i = 0; i + 1 < positionValue.Length; i += 2)
+                keys[positionValue[i]] = positionValue[i + 1];
+            return keys;
+        }
+
+        public static int[,] Column(params int[] values)
+        {
+            int[,] field = new int[values.Length, 1];
+            for (int i = 0; i < values.Length; i++) field[i, 0] = values[i];
+            return field;
+        }
+
+        public static string Content(int[] keyFigures, Dictionary<int, int[,]> fields)
+        {
+            List<string> words = keyFigures.Take(2).Select(Word).ToList();
+            words.Add(string.Format("{0:X2}010000", keyFigures.Length - 2));
+            words.AddRange(keyFigures.Skip(2).Select(Word));
+            foreach (KeyValuePair<int, int[,]> field in fields)
+            {
+                int rows = field.Value.GetLength(0), cols = field.Value.GetLength(1);
+                words.Add(string.Format("{0:X2}{1:X2}{2:X2}00", cols, rows, field.Key));
+                for (int c = 0; c < cols; c++)
+                    for (int r = 0; r < rows; r++)
+                        words.Add(Word(field.Value[r, c]));
+            }
+            words.Add("00000000");
+            string hex = string.Concat(words);
+            StringBuilder block = new StringBuilder(File.ReadAllText(Template)).AppendLine("[DataBlock3]");
+            for (int i = 0, line = 1; i < hex.Length; i += 32, line++)
+            {
+                string data = hex.Substring(i, Math.Min(32, hex.Length - i));
+                block.AppendFormat("{0:D5}=:{1:X2}{2:X4}00{3}00", line, data.Length / 2, i / 2, data).AppendLine();
+            }
+            return block.ToString();
+        }
+
+        public static KWP_DIWA5_ECUFile Load(int[] keyFigures, Dictionary<int, int[,]> fields)
+        {
+            return (KWP_DIWA5_ECUFile)new ECUfileManager(Content(keyFigures, fields), "runtime.ecu").GetECUData();
+        }
+
+        public static string Write(int[] keyFigures, Dictionary<int, int[,]> fields)
+        {
+            string file = BasisMachine.TempFile(".ecu");
+            File.WriteAllText(file, Content(keyFigures, fields));
+            return file;
+        }
+
+        private static string Template
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ECUFile", "DIWA5_Format1.ecu"); }
+        }
+
+        private static string Word(int value)
+        {
+            byte[] b = BitConverter.GetBytes(value);
+            return string.Concat(b.Select(x => x.ToString("X2")));
+        }
+    }
+}

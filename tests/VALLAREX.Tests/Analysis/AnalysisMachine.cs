@@ -67,6 +67,28 @@ namespace VALLAREX.Tests.Analysis
             return keys;
         }
 
+        /// <summary>
+        /// The fields the service report and the exports read, each count times scale: drive
+        /// classes (7), gear range selector with 40 h in rows 0-3 (0x50), transmission oil
+        /// classes 0-19 and 24 (64), retarder oil class 5 (65), braking start classes 10-14 (48),
+        /// M2-n2 classes (49) and the speed profile (37).
+        /// </summary>
+        public static Dictionary<int, int[,]> ReportFields(int scale)
+        {
+            int[,] oil = new int[40, 1], retarder = new int[20, 1], braking = new int[16, 1], profile = new int[41, 4];
+            for (int i = 0; i < 20; i++) oil[i, 0] = 100 * scale;
+            oil[24, 0] = 100 * scale;
+            retarder[5, 0] = 100 * scale;
+            for (int i = 10; i <= 14; i++) braking[i, 0] = 10 * scale;
+            for (int i = 0; i < 41; i++) profile[i, 1] = scale;
+            return new Dictionary<int, int[,]>
+            {
+                { 7, Column(Enumerable.Repeat(1000 * scale, 24).ToArray()) },
+                { 0x50, Column(360000, 360000, 360000, 360000, 0, 0) },
+                { 64, oil }, { 65, retarder }, { 48, braking }, { 49, new int[16, 16] }, { 37, profile }
+            };
+        }
+
         public static int[,] Column(params int[] values)
         {
             int[,] field = new int[values.Length, 1];

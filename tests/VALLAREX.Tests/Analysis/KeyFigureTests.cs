@@ -37,5 +37,52 @@ namespace VALLAREX.Tests.Analysis
             Assert.Equal(15.53, us.E300keyData.AverageSpeedSORT.ScaledValue, 2);
             Assert.Equal("mph", us.E300keyData.AverageSpeedSORT.FormatedUnit);
         }
+    
+        [Fact]
+        public void Diwa5HAndE310RecordsGiveTheSameE300KeyFigures()
+        {
+            KWP_DIWA5_ECUFile ecu = RuntimeFile.Load(Keys, Fields);
+            KWP_DIWA5H_ECUFile hybrid = new KWP_DIWA5H_ECUFile();
+            hybrid.RuntimeData = ecu.RuntimeData;
+            KWP_DIWA3_E310_ECUFile e310 = new KWP_DIWA3_E310_ECUFile();
+            e310.RuntimeData = new KWP_DIWA3_E310_ECURuntimeDataField();
+            e310.RuntimeData.DataIsValid = true;
+            e310.RuntimeData.DataFields = ecu.RuntimeData.DataFields;
+
+            Assert.Equal(1000, new KeyFigureManager().GetDIWAKeyFigures(hybrid).E300keyData.TotalMileage.ScaledValue);
+            Assert.Equal(1000, new KeyFigureManager().GetDIWAKeyFigures(e310).E300keyData.TotalMileage.ScaledValue);
+            Assert.False(new KeyFigureManager().GetDIWAKeyFigures(new KWP_DIWA5_ECUFile()).DataIsValid);
+        }
+
+        [Fact]
+        public void E200RuntimeDataGiveMileageFromAxleAndTyreRadius()
+        {
+            KWP_DIWA3_E200_EcuRuntimeDataField e200 = new KWP_DIWA3_E200_EcuRuntimeDataField();
+            e200.DataIsValid = true;
+            e200.DataFields[1].Value = 3600;
+            e200.DataFields[1].DataIsValid = true;
+            e200.DataFields[4].Value = 1000;
+            e200.DataFields[4].DataIsValid = true;
+
+            // 2 pi * 1000 revolutions * radius 500 / axle 500 / 1000
+            DIWAKeyFigues figures = new KeyFigureManager().GetDIWAKeyFigures(e200, ProjectTyp.DIWA_3_E2, 500, 500);
+            Assert.Equal(2 * System.Math.PI, figures.E200keyData.TotalMileage.RawValue, 6);
+            Assert.Equal("km", figures.E200keyData.TotalMileage.FormatedUnit);
+            Assert.Equal(500, figures.E200keyData.HeaderParameterDynamicTireRadius.RawValue);
+            Assert.False(new KeyFigureManager().GetDIWAKeyFigures(e200, ProjectTyp.DIWA_5, 500, 500).E200keyData.DataIsValid);
+        }
+
+        [Fact]
+        public void DifferenceOfTwoReadoutsIsLaterMinusEarlier()
+        {
+            KWP_DIWA5_ECUFile a = RuntimeFile.Load(Keys, RuntimeFile.ReportFields(1));
+            KWP_DIWA5_ECUFile b = RuntimeFile.Load(RuntimeFile.KeyFigures(11, 108000, 12, 3000, 19, 25, 22, 700, 28, 853), RuntimeFile.ReportFields(2));
+            KeyFigureManager manager = new KeyFigureManager();
+
+            DIWAKeyFigues diff = manager.GetDifferenceKeyFigures(manager.GetDIWAKeyFigures(a), manager.GetDIWAKeyFigures(b), a.RuntimeData.DataFields, b.RuntimeData.DataFields);
+            Assert.True(diff.DataIsValid);
+            Assert.Equal(2000, diff.E300keyData.TotalMileage.ScaledValue);
+            Assert.Equal("2:00:00", diff.E300keyData.TotalTime.FormatedValue);
+        }
     }
 }

@@ -203,6 +203,62 @@ namespace VALLAREX.BasisApplicationLayer.Converter
         }
 
         /// <summary>
+        /// Time given in 100 ms slices (the time base of the runtime data) as hours, minutes and
+        /// seconds, "h:mm:ss" (36000 gives "1:00:00"); the hours are not wrapped at a day.
+        /// </summary>
+        public static string GetTimeString(double timeSlices)
+        {
+            long seconds = (long)(timeSlices / 10);
+            string sign = seconds < 0 ? "-" : "";
+            seconds = Math.Abs(seconds);
+            return string.Format(CultureInfo.InvariantCulture, "{0}{1}:{2:00}:{3:00}", sign, seconds / 3600, (seconds / 60) % 60, seconds % 60);
+        }
+
+        /// <summary>
+        /// SI to US units of the key figures. A result that is no number or lies outside the
+        /// range of an int (the figures are shown as whole or tenth numbers) gives back the
+        /// overrun value that the caller passes.
+        /// </summary>
+        public static class UnitTransformations
+        {
+            /// <summary>Kilometres to miles.</summary>
+            public static double MileageSI2US(double value, double overrun)
+            {
+                return Checked(value / 1.609344, overrun);
+            }
+
+            /// <summary>Kilometres per hour to miles per hour.</summary>
+            public static double SpeedSI2US(double value, double overrun)
+            {
+                return Checked(value / 1.609344, overrun);
+            }
+
+            /// <summary>Litres to US quarts.</summary>
+            public static double LitreSI2US(double value, double overrun)
+            {
+                return Checked(value / 0.946352946, overrun);
+            }
+
+            /// <summary>
+            /// Tenths of a degree Celsius to tenths of a degree Fahrenheit: every temperature key
+            /// figure is kept in tenths (DeziDot) and scaled after the conversion.
+            /// </summary>
+            public static double TemperatureSI2US(double value, double overrun)
+            {
+                return Checked(value * 9 / 5 + 320, overrun);
+            }
+
+            private static double Checked(double result, double overrun)
+            {
+                if (double.IsNaN(result) || result > int.MaxValue || result < int.MinValue)
+                {
+                    return overrun;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>
         /// Removes blanks and returns the hex digits with the most significant byte first.
         /// </summary>
         private static string OrderBytes(string hex, Endian endian)

@@ -12,7 +12,6 @@ using VALLAREX.DiagnosticLayer.SPconfiguration;
 using VALLAREX.DiagnosticLayer.ServiceData;
 using VALLAREX.BasisApplicationLayer;
 using System.Xml;
-using VALLAREX.DIWASmartSettings;
 using System;
 using VALLAREX.BasisApplicationLayer.Defines;
 
@@ -716,7 +715,7 @@ namespace VALLAREX.DIWASmartNET
                     retObj.EventMemory.NrOfCurrentEarlyWarnings = ecuFileDataObject.EventMemory.NumberOfEarlyWarnings;
                     retObj.EventMemory.IsFilterActive = false;
 
-                    EventINIManager objEventINIManager = new EventINIManager(LanguageCodesControl.en);
+                    EventINIManager objEventINIManager = new EventINIManager(LanguageCodesControl.english);
                     // The second lookup uses the partner system's language. Its texts fill the *OS
                     // fields, while the English texts fill the *EN fields.
                     EventINIManager objChanelEventINIManager = new EventINIManager(GetSystemLanguage(retObj.SmartDataExport.PartnerSystem));
@@ -995,47 +994,47 @@ namespace VALLAREX.DIWASmartNET
                     // The checks run from SP1 to SP6, and each lit LED overwrites the value before
                     // it. So the highest lit program wins. If no LED is lit, SPselectGND keeps its
                     // default value.
-                    if (objSPConfig.ConfigurationGND.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 1;
-                    if (objSPConfig.ConfigurationGND.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 2;
-                    if (objSPConfig.ConfigurationGND.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 3;
-                    if (objSPConfig.ConfigurationGND.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 4;
-                    if (objSPConfig.ConfigurationGND.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 5;
-                    if (objSPConfig.ConfigurationGND.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 6;
 
                     // The same rule applies to the open position: the highest lit program number
                     // wins.
-                    if (objSPConfig.ConfigurationOPEN.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 1;
-                    if (objSPConfig.ConfigurationOPEN.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 2;
-                    if (objSPConfig.ConfigurationOPEN.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 3;
-                    if (objSPConfig.ConfigurationOPEN.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 4;
-                    if (objSPConfig.ConfigurationOPEN.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 5;
-                    if (objSPConfig.ConfigurationOPEN.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 6;
 
                     // The same rule applies to the V24 position: the highest lit program number
                     // wins.
-                    if (objSPConfig.ConfigurationV24.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 1;
-                    if (objSPConfig.ConfigurationV24.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 2;
-                    if (objSPConfig.ConfigurationV24.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 3;
-                    if (objSPConfig.ConfigurationV24.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 4;
-                    if (objSPConfig.ConfigurationV24.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 5;
-                    if (objSPConfig.ConfigurationV24.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 6;
 
                     // Any position not listed below is reported as NotAvailable rather than
@@ -1210,7 +1209,7 @@ namespace VALLAREX.DIWASmartNET
                     retObj.EventMemory.NrOfCurrentEarlyWarnings = ecuFileDataObject.EventMemory.NumberOfEarlyWarnings;
                     retObj.EventMemory.IsFilterActive = false;
 
-                    EventINIManager objEventINIManager = new EventINIManager(LanguageCodesControl.en);
+                    EventINIManager objEventINIManager = new EventINIManager(LanguageCodesControl.english);
                     EventINIManager objChanelEventINIManager = new EventINIManager(GetSystemLanguage(retObj.SmartDataExport.PartnerSystem));
                     for (int intEvent = 0; intEvent < ecuFileDataObject.EventMemory.NumberOfEvents; intEvent++)
                     {
@@ -1465,43 +1464,43 @@ namespace VALLAREX.DIWASmartNET
                 {
                     // The highest lit program number wins, because later checks overwrite earlier
                     // ones.
-                    if (objSPConfig.ConfigurationGND.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 1;
-                    if (objSPConfig.ConfigurationGND.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 2;
-                    if (objSPConfig.ConfigurationGND.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 3;
-                    if (objSPConfig.ConfigurationGND.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 4;
-                    if (objSPConfig.ConfigurationGND.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 5;
-                    if (objSPConfig.ConfigurationGND.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 6;
 
-                    if (objSPConfig.ConfigurationOPEN.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 1;
-                    if (objSPConfig.ConfigurationOPEN.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 2;
-                    if (objSPConfig.ConfigurationOPEN.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 3;
-                    if (objSPConfig.ConfigurationOPEN.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 4;
-                    if (objSPConfig.ConfigurationOPEN.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 5;
-                    if (objSPConfig.ConfigurationOPEN.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 6;
 
-                    if (objSPConfig.ConfigurationV24.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 1;
-                    if (objSPConfig.ConfigurationV24.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 2;
-                    if (objSPConfig.ConfigurationV24.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 3;
-                    if (objSPConfig.ConfigurationV24.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 4;
-                    if (objSPConfig.ConfigurationV24.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 5;
-                    if (objSPConfig.ConfigurationV24.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 6;
 
                     switch (objSPConfig.SPPosition)
@@ -1669,7 +1668,7 @@ namespace VALLAREX.DIWASmartNET
                     retObj.EventMemory.NrOfCurrentEarlyWarnings = ecuFileDataObject.EventMemory.NumberOfEarlyWarnings;
                     retObj.EventMemory.IsFilterActive = false;
 
-                    EventINIManager objEventINIManager = new EventINIManager(LanguageCodesControl.en);
+                    EventINIManager objEventINIManager = new EventINIManager(LanguageCodesControl.english);
                     EventINIManager objChanelEventINIManager = new EventINIManager(GetSystemLanguage(retObj.SmartDataExport.PartnerSystem));
                     for (int intEvent = 0; intEvent < ecuFileDataObject.EventMemory.NumberOfEvents; intEvent++)
                     {
@@ -1979,43 +1978,43 @@ namespace VALLAREX.DIWASmartNET
                 if (objSPConfig.DataIsValid)
                 {
                     // The highest lit program number wins for each position.
-                    if (objSPConfig.ConfigurationGND.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 1;
-                    if (objSPConfig.ConfigurationGND.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 2;
-                    if (objSPConfig.ConfigurationGND.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 3;
-                    if (objSPConfig.ConfigurationGND.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 4;
-                    if (objSPConfig.ConfigurationGND.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 5;
-                    if (objSPConfig.ConfigurationGND.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationGND.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectGND = 6;
 
-                    if (objSPConfig.ConfigurationOPEN.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 1;
-                    if (objSPConfig.ConfigurationOPEN.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 2;
-                    if (objSPConfig.ConfigurationOPEN.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 3;
-                    if (objSPConfig.ConfigurationOPEN.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 4;
-                    if (objSPConfig.ConfigurationOPEN.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 5;
-                    if (objSPConfig.ConfigurationOPEN.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationOPEN.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectOpen = 6;
 
-                    if (objSPConfig.ConfigurationV24.SP1 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP1 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 1;
-                    if (objSPConfig.ConfigurationV24.SP2 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP2 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 2;
-                    if (objSPConfig.ConfigurationV24.SP3 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP3 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 3;
-                    if (objSPConfig.ConfigurationV24.SP4 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP4 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 4;
-                    if (objSPConfig.ConfigurationV24.SP5 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP5 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 5;
-                    if (objSPConfig.ConfigurationV24.SP6 == SPLED.LED_ON)
+                    if (objSPConfig.ConfigurationV24.SP6 == DIWAECUSwitchStates.Active)
                         retObj.SPConfiguration.SPselectV24 = 6;
 
                     switch (objSPConfig.SPPosition)
@@ -2482,9 +2481,9 @@ namespace VALLAREX.DIWASmartNET
             // The Tornedor partner's language comes from settings, and every other partner gets
             // German.
             if (Platform == SmartPartnerSystem.Tornedor)
-                return objSmartSettings.SmartNetConfiguration.PartnerTornedor.PartnerPrimaryLanguage;
+                return objSmartSettings.SmartNetConfiguration.PartnerThoreb.PartnerPrimaryLanguage;
             else
-                return LanguageCodesControl.de; //zenririx
+                return LanguageCodesControl.german; //zenririx
         }
 
         /// <summary>
@@ -2496,7 +2495,7 @@ namespace VALLAREX.DIWASmartNET
         {
             // Only the Tornedor partner has a configured server address.
             if (Platform == SmartPartnerSystem.Tornedor)
-                return objSmartSettings.SmartNetConfiguration.PartnerTornedor.ServerAdr;
+                return objSmartSettings.SmartNetConfiguration.PartnerThoreb.ServerAdr;
             else
                 return Constants.strNotAvailable;
 

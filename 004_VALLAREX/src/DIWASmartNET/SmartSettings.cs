@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml.Serialization;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.IO;
-using VALLAREX.BasisApplicationLayer.IO.INI;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 

@@ -1,7 +1,6 @@
 using VALLAREX.BasisApplicationLayer.IO.Logging;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.BasisApplicationLayer.Communication;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Converter;
 

@@ -6,7 +6,6 @@ using Converter = VALLAREX.BasisApplicationLayer.Converter.Converter;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.BDSFile;
-using VALLAREX.DiagnosticLayer.BDSFile.SubClasses.ECUParameter.DIWA3;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;

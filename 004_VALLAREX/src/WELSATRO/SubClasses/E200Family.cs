@@ -1,8 +1,5 @@
-using VALLAREX.BasisApplicationLayer.Logging;
 
-using VALLAREX.DiagnosticLayer.BasisTypes;
 using VALLAREX.DiagnosticLayer.RuntimeData;
-using VALLAREX.DiagnosticLayer.ExceptionHandling;
 using Constants = VALLAREX.BasisApplicationLayer.Defines.Constants;
 
 namespace VALLAREX.WELSATRO.SubClasses

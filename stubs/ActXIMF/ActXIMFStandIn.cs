@@ -37,9 +37,12 @@ namespace AxActXIMFLib
         /// </summary>
         public Rectangle Stage { get; private set; }
 
+        /// <summary>
+        /// Beside the assembly's own file (CodeBase, also where a test run copies it elsewhere).
+        /// </summary>
         public static string MemoryFile
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(ActXIMFStandIn).Assembly.Location), "ActXIMF_ECU.txt"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(ActXIMFStandIn).Assembly.CodeBase).LocalPath), "ActXIMF_ECU.txt"); }
         }
 
         public void SaxSendRequest(string strParameterSet, int lMode, string strSendBlock)

@@ -24,7 +24,8 @@ namespace VALLAREX.Tests.EOL
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly string memory = File.ReadAllText(ActXIMFStandIn.MemoryFile);
-        private readonly SynchronizationContext context = SynchronizationContext.Current;
+        private static readonly FieldInfo PostTarget = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object postTarget;
 
         public static string Output
         {
@@ -34,8 +35,14 @@ namespace VALLAREX.Tests.EOL
         public EolMachine(string definitionFolder = null)
         {
             BasisMachine.Prepare();
-            // As under Application.Run: the read and write workers report back to this thread.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // As under Application.Run, where one thread makes every control: the read and write
+            // workers report back to this thread. Mono's WindowsFormsSynchronizationContext posts
+            // to a control of the thread that made the first control of the process, in a test run
+            // another test's thread that no longer pumps messages.
+            Control marshal = new Control();
+            IntPtr handle = marshal.Handle;
+            postTarget = PostTarget.GetValue(null);
+            PostTarget.SetValue(null, marshal);
             Settings settings = new Settings();
             settings.AllSettings.PathsAndFilesSets.PathEOLDefinition = Path.Combine(Output, definitionFolder ?? "EOL") + Path.DirectorySeparatorChar;
             settings.AllSettings.PathsAndFilesSets.PathLanguageFiles = Path.Combine(Output, "Language") + Path.DirectorySeparatorChar;
@@ -46,7 +53,7 @@ namespace VALLAREX.Tests.EOL
         public void Dispose()
         {
             File.WriteAllText(ActXIMFStandIn.MemoryFile, memory);
-            SynchronizationContext.SetSynchronizationContext(context);
+            PostTarget.SetValue(null, postTarget);
         }
 
         /// <summary>

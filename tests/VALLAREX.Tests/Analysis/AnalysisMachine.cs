@@ -16,13 +16,10 @@ namespace VALLAREX.Tests.Analysis
     /// </summary>
     public abstract class AnalysisTest : IDisposable
     {
-        private readonly Dictionary<string, byte[]> machineFiles = new Dictionary<string, byte[]>();
+        private readonly SettingsFiles machineFiles = new SettingsFiles();
 
         protected AnalysisTest()
         {
-            BasisMachine.Prepare();
-            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
-                machineFiles[file] = File.ReadAllBytes(file);
             Settings settings = new Settings();
             settings.AllSettings = new ZenririxDiagnosticToolsSetting();
         }
@@ -34,11 +31,7 @@ namespace VALLAREX.Tests.Analysis
 
         public void Dispose()
         {
-            new Settings().AllSettings = null;
-            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
-                if (!machineFiles.ContainsKey(file)) File.Delete(file);
-            foreach (KeyValuePair<string, byte[]> file in machineFiles)
-                File.WriteAllBytes(file.Key, file.Value);
+            machineFiles.Dispose();
         }
     }
 

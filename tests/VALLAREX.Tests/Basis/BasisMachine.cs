@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using VALLAREX.BasisApplicationLayer.Settings;
 using Xunit;
 
 namespace VALLAREX.Tests.Basis
@@ -37,6 +39,31 @@ namespace VALLAREX.Tests.Basis
         public static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "basis_" + Guid.NewGuid().ToString("N") + extension);
+        }
+    }
+
+    /// <summary>
+    /// Leaves the machine's settings files as they were found: the files a test made are deleted,
+    /// the others get their content back, and the next Settings reads them again.
+    /// </summary>
+    internal sealed class SettingsFiles : IDisposable
+    {
+        private readonly Dictionary<string, byte[]> machineFiles = new Dictionary<string, byte[]>();
+
+        public SettingsFiles()
+        {
+            BasisMachine.Prepare();
+            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
+                machineFiles[file] = File.ReadAllBytes(file);
+        }
+
+        public void Dispose()
+        {
+            new Settings().AllSettings = null;
+            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
+                if (!machineFiles.ContainsKey(file)) File.Delete(file);
+            foreach (KeyValuePair<string, byte[]> file in machineFiles)
+                File.WriteAllBytes(file.Key, file.Value);
         }
     }
 }

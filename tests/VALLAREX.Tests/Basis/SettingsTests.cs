@@ -11,25 +11,11 @@ namespace VALLAREX.Tests.Basis
     [Collection("basis")]
     public class SettingsTests : IDisposable
     {
-        private readonly Dictionary<string, byte[]> machineFiles = new Dictionary<string, byte[]>();
+        private readonly SettingsFiles machineFiles = new SettingsFiles();
 
-        public SettingsTests()
-        {
-            BasisMachine.Prepare();
-            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
-                machineFiles[file] = File.ReadAllBytes(file);
-        }
-
-        /// <summary>
-        /// Leaves the machine's settings files as they were found.
-        /// </summary>
         public void Dispose()
         {
-            new Settings().AllSettings = null;
-            foreach (string file in Directory.GetFiles(BasisMachine.SettingsFolder))
-                if (!machineFiles.ContainsKey(file)) File.Delete(file);
-            foreach (KeyValuePair<string, byte[]> file in machineFiles)
-                File.WriteAllBytes(file.Key, file.Value);
+            machineFiles.Dispose();
         }
 
         private static Settings Reload()

@@ -72,6 +72,27 @@ namespace VALLAREX.Tests.EOL
             return Activator.CreateInstance(manager, VALLAREX.DiagnosticLayer.Defines.ProjectTyp.BIS5, LanguageCodesControl.english);
         }
 
+        public static DataTable Group(EOLGUI gui, int index)
+        {
+            return Field<EOLGroup[]>(gui, "EOLDataSet")[index].Table;
+        }
+
+        /// <summary>
+        /// Edits the value of a row of the shown group as the grid does: begin, new cell value, end.
+        /// </summary>
+        public static void Edit(EOLGUI gui, int row, int value)
+        {
+            DataGridView grid = Field<DataGridView>(gui, "EOLDataGrid");
+            Call(gui, "EOLDataGrid_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(5, row));
+            Group(gui, Field<int>(gui, "DataGridIndex")).Rows[row][5] = value;
+            Call(gui, "EOLDataGrid_CellEndEdit", grid, new DataGridViewCellEventArgs(5, row));
+        }
+
+        public static int[] Values(DataTable table)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => (int)r["Value"]).ToArray();
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);

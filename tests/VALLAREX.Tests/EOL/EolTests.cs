@@ -15,27 +15,6 @@ namespace VALLAREX.Tests.EOL
     [Collection("basis")]
     public class EolTests
     {
-        private static DataTable Group(EOLGUI gui, int index)
-        {
-            return Field<EOLGroup[]>(gui, "EOLDataSet")[index].Table;
-        }
-
-        /// <summary>
-        /// Edits the value of a row of the shown group as the grid does: begin, new cell value, end.
-        /// </summary>
-        private static void Edit(EOLGUI gui, int row, int value)
-        {
-            DataGridView grid = Field<DataGridView>(gui, "EOLDataGrid");
-            Call(gui, "EOLDataGrid_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(5, row));
-            Group(gui, Field<int>(gui, "DataGridIndex")).Rows[row][5] = value;
-            Call(gui, "EOLDataGrid_CellEndEdit", grid, new DataGridViewCellEventArgs(5, row));
-        }
-
-        private static int[] Values(DataTable table)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => (int)r["Value"]).ToArray();
-        }
-
         [Fact]
         public void WritingSendsTheChangedGroupsAndShowsTheResponses()
         {

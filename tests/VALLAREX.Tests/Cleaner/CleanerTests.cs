@@ -4,6 +4,7 @@ using System.Configuration.Install;
 using System.IO;
 using System.Threading;
 using Cleaner;
+using VALLAREX.Tests.Basis;
 using Xunit;
 
 namespace VALLAREX.Tests.Cleaner
@@ -31,8 +32,19 @@ namespace VALLAREX.Tests.Cleaner
     }
 
     [Collection("machine")]
-    public class CleanerTests
+    public class CleanerTests : IDisposable
     {
+        private readonly SettingsFiles machineFiles = new SettingsFiles();
+
+        /// <summary>
+        /// Puts back the settings folder that uninstall deletes.
+        /// </summary>
+        public void Dispose()
+        {
+            Directory.CreateDirectory(BasisMachine.SettingsFolder);
+            machineFiles.Dispose();
+        }
+
         private static string BuiltFolder
         {
             get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "bin")); }
@@ -89,7 +101,6 @@ namespace VALLAREX.Tests.Cleaner
             }
             finally
             {
-                Directory.CreateDirectory(data);
                 Directory.Delete(target, true);
             }
         }

@@ -26,6 +26,7 @@ namespace VALLAREX.Tests.EOL
         private readonly string memory = File.ReadAllText(ActXIMFStandIn.MemoryFile);
         private static readonly FieldInfo PostTarget = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
         private readonly object postTarget;
+        private readonly SettingsFiles machineFiles = new SettingsFiles();
 
         public static string Output
         {
@@ -34,7 +35,6 @@ namespace VALLAREX.Tests.EOL
 
         public EolMachine(string definitionFolder = null)
         {
-            BasisMachine.Prepare();
             // As under Application.Run, where one thread makes every control: the read and write
             // workers report back to this thread. Mono's WindowsFormsSynchronizationContext posts
             // to a control of the thread that made the first control of the process, in a test run
@@ -54,6 +54,7 @@ namespace VALLAREX.Tests.EOL
         {
             File.WriteAllText(ActXIMFStandIn.MemoryFile, memory);
             PostTarget.SetValue(null, postTarget);
+            machineFiles.Dispose();
         }
 
         /// <summary>

@@ -29,10 +29,10 @@ namespace VALLAREX.Tests.FileReaders
     public class FileReaderTests : IDisposable
     {
         private readonly string cloneFolder = Path.Combine(Path.GetTempPath(), "files_" + Guid.NewGuid().ToString("N"));
+        private readonly SettingsFiles machineFiles = new SettingsFiles();
 
         public FileReaderTests()
         {
-            BasisMachine.Prepare();
             Directory.CreateDirectory(cloneFolder);
             ZenririxDiagnosticToolsSetting settings = new Settings().AllSettings;
             settings.PathsAndFilesSets.PathEventINIFiles = Data("EventINI");
@@ -49,7 +49,7 @@ namespace VALLAREX.Tests.FileReaders
 
         public void Dispose()
         {
-            new Settings().AllSettings = null;
+            machineFiles.Dispose();
             Directory.Delete(cloneFolder, true);
         }
 

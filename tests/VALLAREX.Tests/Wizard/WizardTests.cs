@@ -12,8 +12,15 @@ using Xunit;
 namespace VALLAREX.Tests.Wizard
 {
     [Collection("basis")]
-    public class WizardTests
+    public class WizardTests : IDisposable
     {
+        private readonly SettingsFiles machineFiles = new SettingsFiles();
+
+        public void Dispose()
+        {
+            machineFiles.Dispose();
+        }
+
         private const string SecurityKey = @"Software\Zenririx\BRAROLIA\SecurityArea";
 
         private static T Field<T>(object owner, string name)
@@ -57,7 +64,6 @@ namespace VALLAREX.Tests.Wizard
             File.WriteAllText(languages + "general_cz.ini", "");
             NewProcess();
             Settings settings = new Settings();
-            string installed = settings.AllSettings.PathsAndFilesSets.PathLanguageFiles;
             settings.AllSettings.PathsAndFilesSets.PathLanguageFiles = languages;
             settings.SaveSettings();
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SecurityKey))
@@ -76,8 +82,6 @@ namespace VALLAREX.Tests.Wizard
                 Assert.Equal("123456", Field<MaskedTextBox>(wizard, "textBoxSecCode").Text);
                 Assert.Equal("Customer", Field<Label>(wizard, "customLabelYourLevel").Text);
             }
-            settings.AllSettings.PathsAndFilesSets.PathLanguageFiles = installed;
-            settings.SaveSettings();
             Directory.Delete(languages, true);
         }
 
@@ -112,8 +116,6 @@ namespace VALLAREX.Tests.Wizard
 
             NewProcess();
             Assert.Equal(LanguageCodesControl.german, new Settings().AllSettings.ApplicationSets.ActualControlLanguage);
-            new Settings().AllSettings.ApplicationSets.ActualControlLanguage = LanguageCodesControl.english;
-            new Settings().SaveSettings();
         }
     }
 }

@@ -15,10 +15,33 @@ namespace VALLAREX.Tests.Wizard
     public class WizardTests : IDisposable
     {
         private readonly SettingsFiles machineFiles = new SettingsFiles();
+        private readonly object[] storedSecurity = new object[2];
 
+        public WizardTests()
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SecurityKey))
+            {
+                storedSecurity[0] = key.GetValue("Mail");
+                storedSecurity[1] = key.GetValue("KeyCode");
+            }
+        }
+
+        /// <summary>
+        /// Puts back the settings files and the stored mail address and access code.
+        /// </summary>
         public void Dispose()
         {
             machineFiles.Dispose();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SecurityKey))
+            {
+                string[] names = { "Mail", "KeyCode" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    if (storedSecurity[i] == null) key.DeleteValue(names[i], false);
+                    else key.SetValue(names[i], storedSecurity[i]);
+                }
+            }
+            NewProcess();
         }
 
         private const string SecurityKey = @"Software\Zenririx\BRAROLIA\SecurityArea";

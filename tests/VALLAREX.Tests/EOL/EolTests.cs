@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -54,6 +55,19 @@ namespace VALLAREX.Tests.EOL
                 Assert.Equal(new[] { ECUResponseTyps.PositiveResponse, ECUResponseTyps.NegativeResponse, ECUResponseTyps.NegativeResponse }, responses.Select(r => r.ECUResponseTyp).ToArray());
                 Assert.Equal(new[] { "61 40 00 50 01 0A", "7F 21 31", "7F 22 11" }, responses.Select(r => r.FullResponseString));
                 Assert.Equal(new[] { "", "requestOutOfRange", "serviceNotSupported" }, responses.Select(r => r.InfoStringNRC));
+            }
+        }
+
+        [Fact]
+        public void ASecondProgramEndsWhileTheFirstRuns()
+        {
+            Assert.True(ProcessChecker.IsOnlyProcess("Program Window Text"));   // this process is the first
+            using (Process second = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Output, "EOL.exe") + "\"") { UseShellExecute = false }))
+            {
+                bool ended = second.WaitForExit(30000);
+                if (!ended) second.Kill();
+                Assert.True(ended, "the second EOL.exe still runs");
+                Assert.Equal(0, second.ExitCode);
             }
         }
 

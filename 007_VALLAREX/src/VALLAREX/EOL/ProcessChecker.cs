@@ -1,22 +1,30 @@
 using System;
-using System.Threading;
+using System.IO;
 
 namespace VALLAREX.EOL
 {
     /// <summary>
-    /// Lets one instance of the program run: the first call of a process takes a named mutex for
-    /// the given name and keeps it until the process ends; when another process holds it, false.
+    /// Lets one instance of the program run: the first call of a process locks a file named after
+    /// the given name in the temp folder and keeps it until the process ends; when another process
+    /// holds it, false.
     /// </summary>
     public static class ProcessChecker
     {
-        private static Mutex instance;
+        private static FileStream instance;
 
         public static bool IsOnlyProcess(string name)
         {
-            bool createdNew;
-            Mutex mutex = new Mutex(true, "EOL " + name, out createdNew);
-            if (!createdNew) return false;
-            instance = mutex;
+            FileStream file = new FileStream(Path.Combine(Path.GetTempPath(), "EOL " + name + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                file.Lock(0, 1);
+            }
+            catch (IOException)
+            {
+                file.Dispose();
+                return false;
+            }
+            instance = file;
             return true;
         }
     }

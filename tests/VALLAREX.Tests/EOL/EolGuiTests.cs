@@ -26,9 +26,9 @@ namespace VALLAREX.Tests.EOL
                 Assert.Contains("Read from ECU", Field<ToolStripMenuItem>(gui, "ToolStripMenuItemRead").Text);
                 TreeNode root = Field<TreeView>(gui, "EOLTreeView").Nodes[0];
                 Assert.Equal("EOL Version: 1.0   Software: 5.0", root.Text);
-                Assert.Equal(new[] { "Gear selection", "Clutch", "Safety", "Cruise control" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                // OK, OK, locked by the ECU's access mask, not in the ECU
-                Assert.Equal(new[] { 1, 1, 5, 2 }, root.Nodes.Cast<TreeNode>().Select(n => n.ImageIndex));
+                Assert.Equal(new[] { "Gear selection", "Clutch", "Safety", "Cruise control", "Gear selector configuration" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                // OK, OK, locked by the ECU's access mask, not in the ECU, OK
+                Assert.Equal(new[] { 1, 1, 5, 2, 1 }, root.Nodes.Cast<TreeNode>().Select(n => n.ImageIndex));
                 Assert.Same(Group(gui, 0), Field<DataGridView>(gui, "EOLDataGrid").DataSource);
                 DataRow speed = Group(gui, 0).Rows[0];
                 Assert.Equal(new object[] { "MaxSpeed", 0, 250, 80, 80, "0x0050", "km/h" },
@@ -36,6 +36,7 @@ namespace VALLAREX.Tests.EOL
                 Assert.Equal(EOLparameterState.OK, (EOLparameterState)speed["State"]);
                 Assert.Equal(new[] { 80, 1, 0, 10 }, Values(Group(gui, 0)));
                 Assert.Equal(new[] { 5, 300, 2 }, Values(Group(gui, 1)));
+                Assert.Equal(new[] { 0x2F, 1, 4, 5, 40 }, Values(Group(gui, 4)).Take(5));
 
                 SetMemory("21 41", "07 01 90 03");
                 Field<ToolStripMenuItem>(gui, "ToolStripMenuItemRead").PerformClick();

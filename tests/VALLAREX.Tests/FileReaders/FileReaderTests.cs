@@ -23,7 +23,8 @@ namespace VALLAREX.Tests.FileReaders
 {
     /// <summary>
     /// The readers take their folders from the shared settings, so these tests point the folders at
-    /// Data/FileReaders (in memory only) and reload the machine's settings afterwards.
+    /// Data/FileReaders and the shipped EOL definition (in memory only) and reload the machine's
+    /// settings afterwards.
     /// </summary>
     [Collection("basis")]
     public class FileReaderTests : IDisposable
@@ -40,7 +41,7 @@ namespace VALLAREX.Tests.FileReaders
             settings.PathsAndFilesSets.PathVDDFiles = Data("VDD");
             settings.PathsAndFilesSets.PathDatasetDescription = Data("DatasetDescription");
             settings.PathsAndFilesSets.PathDescFiles = Data("Description");
-            settings.PathsAndFilesSets.PathEOLDefinition = Data("EOL");
+            settings.PathsAndFilesSets.PathEOLDefinition = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EOL");   // the shipped definition
             settings.PathsAndFilesSets.PathECUClone = cloneFolder;
             settings.PathsAndFilesSets.PathServiceDataDefinition = AppDomain.CurrentDomain.BaseDirectory;
             settings.ApplicationSets.ActualControlLanguage = LanguageCodesControl.english;

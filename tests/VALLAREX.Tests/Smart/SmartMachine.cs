@@ -8,13 +8,14 @@ namespace VALLAREX.Tests.Smart
 {
     /// <summary>
     /// WELSATRO and SmartNET read the event texts, the EOL definition and the service data
-    /// definition through the shared settings: these point at the file reader test data.
+    /// definition through the shared settings: these point at the file reader test data and the
+    /// shipped EOL definition.
     /// </summary>
     public abstract class SmartTest : AnalysisTest
     {
         protected SmartTest()
         {
-            AllSettings.PathsAndFilesSets.PathEOLDefinition = Data("FileReaders", "EOL");
+            AllSettings.PathsAndFilesSets.PathEOLDefinition = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EOL");
             AllSettings.PathsAndFilesSets.PathEventINIFiles = Data("FileReaders", "EventINI");
             AllSettings.PathsAndFilesSets.PathServiceDataDefinition = AppDomain.CurrentDomain.BaseDirectory;
         }

@@ -1,11 +1,13 @@
 // STAND-IN: not the vendor's ActiveX control. It plays the ECU behind the diagnostic interface
 // device so that the programs can run here: it keeps the ECU's memory in ActXIMF_ECU.txt beside
 // this assembly, answers each request from it and reports through the event sink as the control
-// does. Compiled into AxInterop.ActXIMFLib by 002_AxActXIMFLib/AxActXIMFLib.csproj.
+// does, on the thread that created it (the control's apartment). Compiled into
+// AxInterop.ActXIMFLib by 002_AxActXIMFLib/AxActXIMFLib.csproj.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 
 namespace AxActXIMFLib
 {
@@ -28,6 +30,18 @@ namespace AxActXIMFLib
         private readonly object busy = new object();
 
         /// <summary>
+        /// A window of the thread that created the stand-in. The control lives in a single-threaded
+        /// apartment: a call from another thread runs on this thread, and the events arrive here,
+        /// while the caller waits for the call to return.
+        /// </summary>
+        private readonly Control apartment = new Control();
+
+        public ActXIMFStandIn()
+        {
+            IntPtr handle = apartment.Handle;
+        }
+
+        /// <summary>
         /// Receives the status messages, as the event sink connected to the control on Windows.
         /// </summary>
         public ActXIMFLib._DActXIMFEvents Sink { get; set; }
@@ -47,12 +61,18 @@ namespace AxActXIMFLib
 
         public void SaxSendRequest(string strParameterSet, int lMode, string strSendBlock)
         {
-            Run(MessageSendRequest, strSendBlock);
+            InApartment(() => Run(MessageSendRequest, strSendBlock));
         }
 
         public void SaxWriteData(string strParameterSet, string strSendBlock)
         {
-            Run(MessageWriteData, strSendBlock);
+            InApartment(() => Run(MessageWriteData, strSendBlock));
+        }
+
+        private void InApartment(Action call)
+        {
+            if (apartment.InvokeRequired) apartment.Invoke(call);
+            else call();
         }
 
         public void InitStagePosition(int x, int y, int cx, int cy)

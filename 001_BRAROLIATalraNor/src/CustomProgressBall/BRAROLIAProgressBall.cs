@@ -31,8 +31,8 @@ namespace BRAROLIA.TalraNor.CustomProgressBall
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             
             // The interval is in milliseconds and also serves as the SpeedFactor default. The
-            // timer starts here and is never stopped, so the frame counter advances even while Run
-            // is false.
+            // timer starts here and runs until the control is disposed, so the frame counter
+            // advances even while Run is false.
             tmrAutoProgress.Interval = 1;
             // A Windows Forms timer ticks on the UI thread, so the handler can touch fields and
             // invalidate without locking.
@@ -205,6 +205,17 @@ namespace BRAROLIA.TalraNor.CustomProgressBall
                 
             }
 
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                tmrAutoProgress.Stop();
+                tmrAutoProgress.Tick -= new EventHandler(TimerHandler);
+                tmrAutoProgress.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void TimerHandler(object sender, EventArgs e)

@@ -172,11 +172,28 @@ namespace VALLAREX.BasisApplicationLayer.ApplicationInformation
                         }
                         break;
                     }
-                // Every 6.x version maps to this one name whatever the minor number is, so 6.1
-                // gives the same string as 6.0.
+                // Each known 6.x minor version maps to its own name; unknown minors fall back to
+                // OperatingSystem.ToString.
                 case 6:
                     {
-                        strOSversion = "Windows Vista";
+                        switch (objOS.Version.Minor)
+                        {
+                            case 0:
+                                strOSversion = "Windows Vista";
+                                break;
+                            case 1:
+                                strOSversion = "Windows 7";
+                                break;
+                            case 2:
+                                strOSversion = "Windows 8";
+                                break;
+                            case 3:
+                                strOSversion = "Windows 8.1";
+                                break;
+                            default:
+                                strOSversion = objOS.ToString();
+                                break;
+                        }
                         break;
                     }
                 default:

@@ -25,7 +25,7 @@ namespace VALLAREX.BasisApplicationLayer
         {
             try
             {
-                using (System.IO.Stream source = System.IO.File.Open(path, System.IO.FileMode.Open))
+                using (System.IO.Stream source = System.IO.File.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     byte[] inputBytes = new byte[source.Length];
 

@@ -65,6 +65,7 @@ namespace VALLAREX.BasisApplicationLayer.Excel
         /// <returns></returns>
         private bool CreateSheet(String filename)
         {
+            XmlTextWriter XmlWrite = null;
             try
             {
                 // First pass collects the style ID of every cell so that only styles actually used
@@ -89,9 +90,8 @@ namespace VALLAREX.BasisApplicationLayer.Excel
                 }
 
                 // The file is created or overwritten at this point; if a later step throws, the
-                // catch block does not close the writer, so the file can stay open and partly
-                // written.
-                XmlTextWriter XmlWrite = new XmlTextWriter(filename, Encoding.UTF8);
+                // catch block closes the writer, but the file can stay partly written.
+                XmlWrite = new XmlTextWriter(filename, Encoding.UTF8);
                 XmlWrite.Formatting = Formatting.Indented;
                 //ROOT
                 XmlWrite.WriteStartDocument();
@@ -366,6 +366,11 @@ namespace VALLAREX.BasisApplicationLayer.Excel
             }
             catch(Exception ex)
             {
+                if (XmlWrite != null)
+                {
+                    try { XmlWrite.Close(); }
+                    catch { }
+                }
                 // Any failure is shown to the user with message and stack trace and reported as
                 // false.
                 System.Windows.Forms.MessageBox.Show("Excel Catch: " + ex.Message.ToString()+System.Environment.NewLine+ex.StackTrace.ToString());

@@ -118,12 +118,15 @@ namespace VALLAREX.BasisApplicationLayer.IO
         { 
             get{ return bIsCaseSensitive; } 
             // Changing case handling reloads the file so the lowercase lookup keys are built
-            // again. Values set in memory but never saved are dropped before the save that
-            // follows.
+            // again; an instance built from text re-parses its current data instead. For a file,
+            // values set in memory but never saved are dropped before the save that follows.
             set{
                 bIsCaseSensitive = value;
-                InitClass(strFilename);
-                if (bAutoSave)
+                if (bIsFile)
+                    InitClass(strFilename);
+                else
+                    ReloadFromContent();
+                if (bIsFile && bAutoSave)
                     objTheIniData.Save();
             } 
         }
@@ -1162,8 +1165,11 @@ namespace VALLAREX.BasisApplicationLayer.IO
         public void SetCaseSensitivity(bool IsCaseSensitive)
         {
             bIsCaseSensitive = IsCaseSensitive;
-            InitClass(strFilename);
-            if (bAutoSave)
+            if (bIsFile)
+                InitClass(strFilename);
+            else
+                ReloadFromContent();
+            if (bIsFile && bAutoSave)
                 objTheIniData.Save();
         }
      
@@ -1472,6 +1478,25 @@ namespace VALLAREX.BasisApplicationLayer.IO
             //Class, in which all settings are stored
             objTheIniData = new SubC_IniFileData(strFilename, bIsCaseSensitive, mCoding);
 
+            objTheIniData.sub_IniFileSaved += new OnIniFileSaved(TheIniData_sub_IniFileSaved);
+        }
+
+        private void ReloadFromContent()
+        {
+            StringBuilder sbContent = new StringBuilder();
+            string strLastSection = null;
+            foreach (IniItem tItem in objTheIniData.GetAllItems())
+            {
+                if (tItem.Section != strLastSection)
+                {
+                    sbContent.AppendLine("[" + tItem.Section + "]");
+                    strLastSection = tItem.Section;
+                }
+                sbContent.AppendLine(tItem.Key + "=" + tItem.Value);
+            }
+
+            objTheIniData = new SubC_IniFileData(bIsCaseSensitive, mCoding, sbContent.ToString());
+            objTheIniData.AutoSave = bAutoSave;
             objTheIniData.sub_IniFileSaved += new OnIniFileSaved(TheIniData_sub_IniFileSaved);
         }
 

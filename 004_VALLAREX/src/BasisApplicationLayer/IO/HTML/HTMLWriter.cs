@@ -3212,8 +3212,7 @@ namespace VALLAREX.BasisApplicationLayer.IO.HTML
 
             sb.Append(text);
             sb.Append(TagTableTDEnd());			
-            sb.Append(TagTableTR());
-            sb.Append(TagTable());
+            sb.Append(TagTableTREnd());
             sb.Append(TagTableEnd());
             return sb;
         }

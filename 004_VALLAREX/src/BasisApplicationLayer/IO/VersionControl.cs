@@ -34,27 +34,27 @@ namespace VALLAREX.BasisApplicationLayer.IO
     #region Ctor
     public VersionControl()
     {
+      // Every instance reads the application information; only the first instance in a process
+      // checks the version and may reset the folder.
+      CApplicationInformation pAppInfo = new CApplicationInformation();
+
+      strCompany = pAppInfo.ApplicationCompanyName;
+      strUser = pAppInfo.ApplicationCurrentUser;
+      strOSpack = pAppInfo.ApplicationCurrentServicePack;
+      strOS = pAppInfo.ApplicationCurrentOS;
+      strMachine = pAppInfo.ApplicationCurrentMachnineName;
+      strGUID = pAppInfo.ApplicationGUID;
+      strApplication = pAppInfo.ApplicationName;
+      strVersion = pAppInfo.ApplicationVersion;
+      strPath = pAppInfo.ApplicationBasicPath;
+
+      // The version file lives inside the folder that a reset deletes, so a reset also removes
+      // the old file before the new one is written.
+      strFullVersionFilename = Path.Combine(strPath, strVersionFilename);
+
       // version already checked ?
       if (!VersionIsChecked)
       {
-        // Only the first instance in a process reads the version and may reset the folder. Later
-        // instances skip this block and leave every field null.
-        CApplicationInformation pAppInfo = new CApplicationInformation();
-
-        strCompany = pAppInfo.ApplicationCompanyName;
-        strUser = pAppInfo.ApplicationCurrentUser;
-        strOSpack = pAppInfo.ApplicationCurrentServicePack;
-        strOS = pAppInfo.ApplicationCurrentOS;
-        strMachine = pAppInfo.ApplicationCurrentMachnineName;
-        strGUID = pAppInfo.ApplicationGUID;
-        strApplication = pAppInfo.ApplicationName;
-        strVersion = pAppInfo.ApplicationVersion;
-        strPath = pAppInfo.ApplicationBasicPath;
-
-        // The version file lives inside the folder that a reset deletes, so a reset also removes
-        // the old file before the new one is written.
-        strFullVersionFilename = Path.Combine(strPath, strVersionFilename);
-
         // Any false result wipes the data folder: a missing file, unreadable XML, an absent
         // setting or a different version string all count.
         if (!this.CheckVersion())
@@ -148,7 +148,8 @@ namespace VALLAREX.BasisApplicationLayer.IO
           // Removes the whole base folder with its contents. If this fails, for example on a
           // locked file, the error is logged and the file is still written into the existing
           // folder.
-          Directory.Delete(strPath, true);
+          if (Directory.Exists(strPath))
+            Directory.Delete(strPath, true);
           // Must run before Save, which fails when the folder does not exist.
           Directory.CreateDirectory(strPath);
         }

@@ -2220,7 +2220,7 @@ namespace VALLAREX.DIWASmartNET
                         retObj.EventMemory.EventState = SmartState.Warning;
                         // Every event in the list is checked, not just the first
                         // NrOfCurrentErrors. Any priority 1 event gives Error.
-                        for (int nrOfErrors = 0; nrOfErrors < ecuFileDataObject.EventMemoryData.EventList.Count(); nrOfErrors++)
+                        for (int nrOfErrors = 0; ecuFileDataObject.EventMemoryData.EventList != null && nrOfErrors < ecuFileDataObject.EventMemoryData.EventList.Count(); nrOfErrors++)
                         {
                             if (ecuFileDataObject.EventMemoryData.EventList[nrOfErrors].Priority == 1)
                                 retObj.EventMemory.EventState = SmartState.Error;

@@ -264,9 +264,9 @@ namespace VALLAREX.DiagnosticLayer.BDSFile
 
                 if (iLength != 484)
                 {
-                    // Opens a blocking message box with the length and the raw content on the
-                    // calling thread before returning the invalid result.
-                    System.Windows.Forms.MessageBox.Show("Mist" + iLength.ToString() + content.ToString());
+                    // Writes the length and the raw content to the trace output before returning
+                    // the invalid result.
+                    System.Diagnostics.Trace.WriteLine("Mist" + iLength.ToString() + content.ToString());
                     return new KWP_DIWA3_E200_BDSRuntimeDataField()
                     {
                         DataIsValid = false

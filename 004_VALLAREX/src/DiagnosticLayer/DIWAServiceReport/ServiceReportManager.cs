@@ -1004,6 +1004,7 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                                else
                                {
                                    iResult.ServiceClassification.SORTclassification.SortCycle = SortZyklus.Sort4;
+                                   iResult.ServiceClassification.SORTclassification.Quality = Gw_sort_4 / 3;
 
                                    // Only the Sort3 neighbour is checked for Sort4, because Sort4
                                    // is the last class.

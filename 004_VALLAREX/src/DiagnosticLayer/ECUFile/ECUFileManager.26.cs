@@ -242,8 +242,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 								}
 								scalingValue.strValue = value.Trim();
 								scalingData.ScalingList.Add(scalingValue);
-								// A length byte of zero would never move position forward. Lengths
-								// below three overlap the next entry.
+								// A length byte of zero marks the text as corrupt. Lengths below
+								// three overlap the next entry.
+								if (offset == 0)
+								{
+									throw new FormatException();
+								}
 								position += offset;
 							}
 							while (position < scalingParts.Length - 1);
@@ -339,9 +343,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 						KWP_DIWAhybrid_ECUServiceDataField serviceData = new KWP_DIWAhybrid_ECUServiceDataField();
 						serviceData.ServiceData = new List<ServiceDataValue>();
 						ServiceDataValue serviceDataValue = new ServiceDataValue();
-						// byteCount is half the string length, but position advances by two
-						// characters. So the loop only scans the first half of the block string.
-						int byteCount = rawData.Length / 2;
+						// byteCount is the full string length, and position advances by two
+						// characters per byte, so the loop scans the whole block string.
+						int byteCount = rawData.Length;
 						string byteText = "";
 						int group = 0;
 						string key = "XXX";

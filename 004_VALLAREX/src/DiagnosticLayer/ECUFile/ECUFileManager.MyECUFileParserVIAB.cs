@@ -610,7 +610,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 bool FileCRCOK = true;
                 bool AdressIsOK = true;
                 bool FirstBlock = true;
-                bool FileIsOK = true;
+                bool FileIsOK = false;
 
                 string strAdress = "";
                 string strAdressHigh = "";
@@ -758,7 +758,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 bool FileCRCOK = true;
                 bool AdressIsOK = true;
                 bool FirstBlock = true;
-                bool FileIsOK = true;
+                bool FileIsOK = false;
 
                 string strAdress = "";
                 string strAdressHigh = "";

@@ -581,7 +581,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                         ServiceDataValue serviceDataValueTmp;
                         // ignore unused strings
-                        int length = (strServiceDaten.Length / 2);
+                        int length = strServiceDaten.Length;
 
                         string conversionHex = "";
                         int group = 0;

@@ -576,7 +576,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     bool bFRAMcheckSumOK = true;
                     bool bNoJumpOK = true;
                     bool bStartJump = true;
-                    bool bFramIsOK = true;
+                    bool bFramIsOK = false;
 
                     string StartAdrString = "";
                     string OriginalAdrString = "";
@@ -710,7 +710,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     bool bFRAMcheckSumOK = true;
                     bool bNoJumpOK = true;
                     bool bStartJump = true;
-                    bool bFramIsOK = true;
+                    bool bFramIsOK = false;
 
                     string StartAdrString = "";
                     string OriginalAdrString = "";

@@ -153,8 +153,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         sArrayType = "EventMem";
                         iArrayMax = iTempCurrentEvents;
                     }
-                    // The buffers hold 10 rows, so an eleventh stored event of any kind overruns a
-                    // row and the whole read falls into the catch.
+                    // The buffers get one row for each event the section may hold.
+                    ui32arrEvents = new uint[Math.Max(iArrayMax, 0), 93];
+                    ui32arrErrors = new uint[Math.Max(iArrayMax, 0), 93];
+                    ui32arrFaults = new uint[Math.Max(iArrayMax, 0), 93];
+                    ui32arrNotes = new uint[Math.Max(iArrayMax, 0), 93];
+                    ui32arrEarlyWarnings = new uint[Math.Max(iArrayMax, 0), 93];
                     for (int i = 0; i < iArrayMax; i++)             // get all events available
                     {
                         sTemp = objIniFileAccess.GetValue(sArrayType, "Event" + (i + 1).ToString(), "???", mReplaceList);
@@ -515,9 +519,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     {
                         objTempScalingValue = new SubClasses.KWP_IdentDataScalingValue();
                         // Each scaling entry starts with its own length, so the cursor advances by
-                        // that value; a length of 0 would never advance and the loop would not
-                        // end, and a length of 1 or 2 still reads the next two fields.
+                        // that value; a length below 1 gives the error result, and a length of 1
+                        // or 2 still reads the next two fields.
                         iTempLength = Convert.ToInt32(strScalingArray[i]);
+                        if (iTempLength < 1)
+                        {
+                            return CreateErrorIdentDataScaling();
+                        }
                         // strOffset holds the entry length as two hex digits, e.g. a length of 5
                         // becomes "05".
                         objTempScalingValue.strOffset = iTempLength.ToString("X2");

@@ -570,9 +570,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         bool mNextIsKey = false;
                         int mDecBuf = 0;
 
-                        // The loop stops near half of the string length, so only about the first
-                        // half of the block's characters is ever scanned.
-                        for (mDecBuf = 0; mDecBuf < mDataBlock.Length / 2 - 1; mDecBuf += 2)
+                        // The loop steps two characters (one byte) at a time over the whole
+                        // block.
+                        for (mDecBuf = 0; mDecBuf < mDataBlock.Length - 1; mDecBuf += 2)
                         {
                             mByte = mDataBlock.Substring(mDecBuf, 2);
                             // Each byte is a control mark or a character. 0A closes the current
@@ -613,7 +613,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                                     #endregion
                                     // Setting the index past the loop bound ends the for-loop once
                                     // the switch breaks out.
-                                    mDecBuf = mDataBlock.Length / 2 + 2; //end the for-loop
+                                    mDecBuf = mDataBlock.Length + 2; //end the for-loop
                                     break;
                                 default:
                                     if (mNextIsGroup)

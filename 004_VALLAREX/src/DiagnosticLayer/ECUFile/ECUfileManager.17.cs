@@ -639,6 +639,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         {
                             ScaleValue = new KWP_IdentDataScalingValue();
                             iTemp = Convert.ToInt32(arr[i], 16);
+                            if (iTemp < 1)
+                                return CreateErrorIdentDataScaling();
                             ScaleValue.strOffset = iTemp.ToString("X2");
                             ScaleValue.strIdentifier = Convert.ToInt32(arr[i + 1], 16).ToString("X2");
                             ScaleValue.strScalingSize1 = Convert.ToInt32(arr[i + 2], 16).ToString("X2");

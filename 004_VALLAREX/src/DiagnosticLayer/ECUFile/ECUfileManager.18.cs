@@ -240,21 +240,33 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     catch (Exception)
                     {
                         //set to invalid
-                        currData = returnData.DataFields[178];
-                        currData.DataIsValid = false;
-                        returnData.DataFields[178] = currData;
+                        if (returnData.DataFields.ContainsKey(178))
+                        {
+                            currData = returnData.DataFields[178];
+                            currData.DataIsValid = false;
+                            returnData.DataFields[178] = currData;
+                        }
 
-                        currData = returnData.DataFields[179];
-                        currData.DataIsValid = false;
-                        returnData.DataFields[179] = currData;
+                        if (returnData.DataFields.ContainsKey(179))
+                        {
+                            currData = returnData.DataFields[179];
+                            currData.DataIsValid = false;
+                            returnData.DataFields[179] = currData;
+                        }
 
-                        currData = returnData.DataFields[180];
-                        currData.DataIsValid = false;
-                        returnData.DataFields[180] = currData;
+                        if (returnData.DataFields.ContainsKey(180))
+                        {
+                            currData = returnData.DataFields[180];
+                            currData.DataIsValid = false;
+                            returnData.DataFields[180] = currData;
+                        }
 
-                        currData = returnData.DataFields[181];
-                        currData.DataIsValid = false;
-                        returnData.DataFields[181] = currData;
+                        if (returnData.DataFields.ContainsKey(181))
+                        {
+                            currData = returnData.DataFields[181];
+                            currData.DataIsValid = false;
+                            returnData.DataFields[181] = currData;
+                        }
                     }
 
                     //create 500 pressure resistance distribution table 
@@ -591,7 +603,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     {
                         KWP_DIWA5_ECUServiceDataField returnValue = new KWP_DIWA5_ECUServiceDataField();
                         returnValue.ServiceData = new List<ServiceDataValue>();
-                        int rawLength = rawServiceData.Length / 2;
+                        int rawLength = rawServiceData.Length;
 
                         ServiceDataValue val;
                         string dataSet = "";

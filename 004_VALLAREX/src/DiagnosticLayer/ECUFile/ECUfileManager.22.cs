@@ -543,7 +543,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile {
                     bool FoundLength = false, FoundKey = false;
 
                     //The hex string is processed in 2-character chunks (one byte each)
-                    int charLength = hexString.Length / 2;
+                    int charLength = hexString.Length;
 
                     // j indexes hex characters and moves two characters, one byte, per step.
                     for (int j = 0; j < charLength - 1; j = j + 2) {

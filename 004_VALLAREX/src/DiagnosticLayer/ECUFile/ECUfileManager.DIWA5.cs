@@ -250,24 +250,32 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     {
                         StaticLog.Write(exception);
                         // If 176 was missing, the loop stops partway, and 178 to 181 keep a mix of
-                        // divided and raw values, which is why they are marked invalid. If one of
-                        // 178 to 181 is itself missing, this handler throws, and the outer catch
-                        // returns a corrupt result.
-                        RuntimeDataField tmpField = runtimedata.DataFields[178];
-                        tmpField.DataIsValid = false;
-                        runtimedata.DataFields[178] = tmpField;
+                        // divided and raw values, which is why they are marked invalid. Any of
+                        // 178 to 181 that is itself missing is skipped here.
+                        RuntimeDataField tmpField;
+                        if (runtimedata.DataFields.TryGetValue(178, out tmpField))
+                        {
+                            tmpField.DataIsValid = false;
+                            runtimedata.DataFields[178] = tmpField;
+                        }
 
-                        tmpField = runtimedata.DataFields[179];
-                        tmpField.DataIsValid = false;
-                        runtimedata.DataFields[179] = tmpField;
+                        if (runtimedata.DataFields.TryGetValue(179, out tmpField))
+                        {
+                            tmpField.DataIsValid = false;
+                            runtimedata.DataFields[179] = tmpField;
+                        }
 
-                        tmpField = runtimedata.DataFields[180];
-                        tmpField.DataIsValid = false;
-                        runtimedata.DataFields[180] = tmpField;
+                        if (runtimedata.DataFields.TryGetValue(180, out tmpField))
+                        {
+                            tmpField.DataIsValid = false;
+                            runtimedata.DataFields[180] = tmpField;
+                        }
 
-                        tmpField = runtimedata.DataFields[181];
-                        tmpField.DataIsValid = false;
-                        runtimedata.DataFields[181] = tmpField;
+                        if (runtimedata.DataFields.TryGetValue(181, out tmpField))
+                        {
+                            tmpField.DataIsValid = false;
+                            runtimedata.DataFields[181] = tmpField;
+                        }
                     }
                
 
@@ -643,7 +651,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         servicedata.ServiceData = new List<ServiceDataValue>();
 
                         //Berechne die Datenmenge
-                        int maxiterator = strDataFrame.Length / 2;
+                        int maxiterator = strDataFrame.Length;
                         string nextstring = "";
                         int groupnumber = 0;
                         string key = "XXX";

@@ -372,12 +372,14 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     // The list is a chain of records starting at token 2. Each record begins with
                     // its own length in tokens, which is also the step to the next record. For
                     // example, the record "03 92 0A" covers three tokens and moves index from 2 to
-                    // 5. A length byte of 0 would keep index where it is, and the loop would never
-                    // end.
+                    // 5. A length byte of 0 would keep index where it is, so such a record gives
+                    // the error dataset.
                     do
                     {
                         cElement = new KWP_IdentDataScalingValue();
                         intTemp = Convert.ToInt32(Scalings[index], 16);
+                        if (intTemp <= 0)
+                            return CreateErrorIdentDataScaling();
                         cElement.strOffset = intTemp.ToString("X2");
                         cElement.strIdentifier = Convert.ToInt32(Scalings[index + 1], 16).ToString("X2");
                         cElement.strScalingSize1 = Convert.ToInt32(Scalings[index + 2], 16).ToString("X2");

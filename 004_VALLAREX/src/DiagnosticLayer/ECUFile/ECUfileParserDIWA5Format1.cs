@@ -656,8 +656,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                     KWP_DIWA5_ECUServiceDataField ServiceData = new KWP_DIWA5_ECUServiceDataField();
                     ServiceData.ServiceData = new List<ServiceDataValue>();
                     ServiceDataValue ecuServiceDataValue;
-                    // HexLen counts bytes, but the loop below indexes characters.
-                    int HexLen = (sFullHexBlock.Length / 2);
+                    // HexLen counts characters, as the loop below indexes characters.
+                    int HexLen = sFullHexBlock.Length;
 
 
                     #region Variablen

@@ -347,6 +347,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
             strCSHardwareMatNr = Constants.strNotAvailable;
             strCSHardwareVersion = Constants.strNotAvailable;
             strCSHardwareOEMnumb = Constants.strNotAvailable;
+            strCSLoaderVersion = Constants.strNotAvailable;
+            strCSLoaderMatNr = Constants.strNotAvailable;
+            strCSLoaderDate = Constants.strNotAvailable;
+            strCSLoaderInfo = Constants.strNotAvailable;
         }
     }
 }

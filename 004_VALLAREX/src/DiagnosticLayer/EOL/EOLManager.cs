@@ -434,7 +434,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                         if (ByteStart + 1 >= i32ResponseCount)
                             return i32EOLValue;
                         strResponse = responseList[ByteStart + 1];
-                        Int32 val = Convert.ToInt32(strResponse, 16);
+                        Int32 val = Convert.ToSByte(strResponse, 16);
                         i32ParaValue = val;
                         break;
                     }
@@ -448,7 +448,7 @@ namespace VALLAREX.DiagnosticLayer.EOL
                         strResponse = responseList[ByteStart + 1] + responseList[ByteStart + 2];
 
 
-                        Int32 val = Convert.ToInt32(strResponse, 16);
+                        Int32 val = Convert.ToInt16(strResponse, 16);
                         i32ParaValue = val;
                         break;
                     }

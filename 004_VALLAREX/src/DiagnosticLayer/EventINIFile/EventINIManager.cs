@@ -71,8 +71,8 @@ namespace VALLAREX.DiagnosticLayer.EventINIFile
                 //look if file exist
                 if (File.Exists(strINIData))
                 {
-                    //open if not opened
-                    if (MyINIReader == null)
+                    //open if not opened or another file is needed
+                    if (MyINIReader == null || MyINIReader.Filename != strINIData)
                     {
                         this.MyINIReader = new CIniFileAccess(strINIData);
                     }

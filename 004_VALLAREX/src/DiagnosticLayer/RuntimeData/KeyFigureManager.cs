@@ -646,15 +646,15 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
         /// <summary>
         /// Computes the E200 figures from the DIWA3 field list. It requires valid data, a valid
-        /// field 1, and both header values different from i32NotAvailable; otherwise an empty
-        /// DIWAKeyFigues is returned. Each derived figure is set only when all fields it reads are
-        /// valid. Figures that are skipped keep their defaults.
+        /// field 1, and both header values different from i32NotAvailable and i32Error;
+        /// otherwise an empty DIWAKeyFigues is returned. Each derived figure is set only when all
+        /// fields it reads are valid. Figures that are skipped keep their defaults.
         /// </summary>
         private DIWAKeyFigues GetDIWA3KeyFigures(KWP_DIWA3_E200_EcuRuntimeDataField KeyFigureRawData, Int32 AxisCorrectionValue, Int32 DynamicTireRadius)
         {
             DIWAKeyFigues ReturnValue = new DIWAKeyFigues();
 
-            if ((KeyFigureRawData.DataIsValid == false) || (AxisCorrectionValue == BasisApplicationLayer.Defines.Constants.i32NotAvailable) || (DynamicTireRadius == BasisApplicationLayer.Defines.Constants.i32NotAvailable) || (KeyFigureRawData.DataFields[1].DataIsValid == false))
+            if ((KeyFigureRawData.DataIsValid == false) || (AxisCorrectionValue == BasisApplicationLayer.Defines.Constants.i32NotAvailable) || (DynamicTireRadius == BasisApplicationLayer.Defines.Constants.i32NotAvailable) || (AxisCorrectionValue == BasisApplicationLayer.Defines.Constants.i32Error) || (DynamicTireRadius == BasisApplicationLayer.Defines.Constants.i32Error) || (KeyFigureRawData.DataFields[1].DataIsValid == false))
             {
                 return ReturnValue;
             }
@@ -684,6 +684,7 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                 // axis 500 give 6283.19 / 1000 = 6.28.
                 ReturnValue.E200keyData.TotalMileage.RawValue = (2 * Math.PI) * ((double)KeyFigureRawData.DataFields[4].Value * (double)(DynamicTireRadius) * DynamicTireRadiusFactorDIWA3) / (double)AxisCorrectionValue;
                 ReturnValue.E200keyData.TotalMileage.RawValue = ReturnValue.E200keyData.TotalMileage.RawValue / 1000;
+                double TotalMileageSI = ReturnValue.E200keyData.TotalMileage.RawValue;
                 ReturnValue.E200keyData.TotalMileage = this.ScaleDIWA3Kennzahl(ReturnValue.E200keyData.TotalMileage);
 
                 // Gears 1 to 4 use fields 59 to 62 with the same formula as the total. They are
@@ -818,17 +819,17 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
                     // Mileage over time, multiplied by 36000. Example: 6.28 over 3600 gives about
                     // 62.8.
-                    ReturnValue.E200keyData.AverageSpeedWithStops.RawValue = (double)(ReturnValue.E200keyData.TotalMileage.RawValue) / DriveTime_Total * 36000;
+                    ReturnValue.E200keyData.AverageSpeedWithStops.RawValue = TotalMileageSI / DriveTime_Total * 36000;
                     ReturnValue.E200keyData.AverageSpeedWithStops = this.ScaleDIWA3Kennzahl(ReturnValue.E200keyData.AverageSpeedWithStops);
 
-                    ReturnValue.E200keyData.AverageSpeedWithoutStops.RawValue = (double)(ReturnValue.E200keyData.TotalMileage.RawValue) / DriveTime * 36000;
+                    ReturnValue.E200keyData.AverageSpeedWithoutStops.RawValue = TotalMileageSI / DriveTime * 36000;
                     ReturnValue.E200keyData.AverageSpeedWithoutStops = this.ScaleDIWA3Kennzahl(ReturnValue.E200keyData.AverageSpeedWithoutStops);
 
                     // The time in forward gears is the sum of fields 6 to 9.
-                    ReturnValue.E200keyData.AverageSpeedForwardEngaged.RawValue = (double)(ReturnValue.E200keyData.TotalMileage.RawValue) / NumOfGearShifts_DriveTime * 36000;
+                    ReturnValue.E200keyData.AverageSpeedForwardEngaged.RawValue = TotalMileageSI / NumOfGearShifts_DriveTime * 36000;
                     ReturnValue.E200keyData.AverageSpeedForwardEngaged = this.ScaleDIWA3Kennzahl(ReturnValue.E200keyData.AverageSpeedForwardEngaged);
 
-                    ReturnValue.E200keyData.AverageSpeed.RawValue = (double)(ReturnValue.E200keyData.TotalMileage.RawValue) / StrokeTimeSum * 36000;
+                    ReturnValue.E200keyData.AverageSpeed.RawValue = TotalMileageSI / StrokeTimeSum * 36000;
                     ReturnValue.E200keyData.AverageSpeed = this.ScaleDIWA3Kennzahl(ReturnValue.E200keyData.AverageSpeed);
                 }
             }
@@ -1365,9 +1366,10 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
 
                 // Get Unit from Application Settings
                 ActualUnit = ApplicationSettings.AllSettings.ApplicationSets.Unit;
-                // The unit conversion is applied here to the period value. The values it was
-                // derived from are the stored raw values of both readouts.
-                if (ActualUnit == VALLAREX.BasisApplicationLayer.Units.US)
+                // Only temperatures are converted here, since they are derived from the runtime
+                // records. The other period values come from the stored raw values of both
+                // readouts, which are already in the current unit.
+                if ((ActualUnit == VALLAREX.BasisApplicationLayer.Units.US) && (ReturnValue.Unit == KeyFigureUnit.Temperature))
                 {
                     // Calculate actual Unit
                     Double OverrunData = -999999;

@@ -1563,9 +1563,9 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                     Array[0, 1].Value(HeaderName);
                     Array[1, 1].Value(BD_Language);
                     Array[2, 1].Value(runtimeField.ID.ToString("X") + "h");
-                    Array[3, 1].Value(runtimeField.yNum.ToString());
-                    Array[4, 1].Value(runtimeField.zTypes.ToString());
-                    Array[5, 1].Value(runtimeField.xNum.ToString());
+                    Array[3, 1].Value(runtimeField.xNum.ToString());
+                    Array[4, 1].Value(runtimeField.yNum.ToString());
+                    Array[5, 1].Value(runtimeField.zTypes.ToString());
 
                     return Array;
                 }
@@ -2392,14 +2392,14 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
                         {
                             if (start != -999)
                             {
-                                // This multiplies the bound by 0.06215 and prints one decimal.
-                                // Example: 100 gives 6.2.
-                                start = start * 0.06215;
+                                // This multiplies the bound by 0.6215 and prints one decimal.
+                                // Example: 10 gives 6.2.
+                                start = start * 0.6215;
                             }
 
                             if (ende != -999)
                             {
-                                ende = ende * 0.06215;
+                                ende = ende * 0.6215;
                             }
 
                             if (start == -999)

@@ -61,7 +61,12 @@ namespace VALLAREX.DiagnosticLayer.VDDFile
                 newstring = newstring + " " + SwichtEndian(tmpstring);
                 strhexStartIndex = strhexStartIndex + numberOfbytes;
 
-                eV.valueList.Add(Converter.strHex2Int32(tmpstring, Endian.little));
+                var value = Converter.strHex2Int32(tmpstring, Endian.little);
+                if (variableTyp == CVariables.SC)
+                    value = unchecked((sbyte)value);
+                else if (variableTyp == CVariables.SS)
+                    value = unchecked((short)value);
+                eV.valueList.Add(value);
             }
 
             eV.DataString = newstring;

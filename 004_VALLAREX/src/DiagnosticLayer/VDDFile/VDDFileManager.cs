@@ -116,9 +116,9 @@ namespace VALLAREX.DiagnosticLayer.VDDFile
                         while ((input = sr.ReadLine()) != null)
                         {
                             input = input.Trim();
-                            // Lines starting with "$" are comments and are skipped; every other
-                            // line, empty ones included, is parsed as an entry.
-                            if (input.IndexOf('$') != 0) //Comment if line beginn with a "$"
+                            // Lines starting with "$" are comments and are skipped, as are empty
+                            // lines; every other line is parsed as an entry.
+                            if (input.Length > 0 && input.IndexOf('$') != 0) //Comment if line beginn with a "$"
                             {
                                 string[] splittedInput = new string[3];
                                 // Each entry must have at least three tab-separated fields: name,

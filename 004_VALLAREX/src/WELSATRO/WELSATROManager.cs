@@ -319,7 +319,6 @@ namespace VALLAREX.WELSATRO
 
         void TransformServiceDataSetToInternalVariables(VALLAREX.DiagnosticLayer.IntelHexFile.ServiceData ServiceRawData)
         {
-            if (ServiceRawData.DataIsOk == true)
             {
                 // All fields are reset to the not-available text first, so values from an earlier
                 // file never leak into the next one.
@@ -371,6 +370,10 @@ namespace VALLAREX.WELSATRO
                 this.strSDServiceInstallPlug = Constants.strNotAvailable;
                 this.strSDServiceComment = Constants.strNotAvailable;
                 this.strSDServiceGPRSNr = Constants.strNotAvailable;
+                if (ServiceRawData.DataIsOk != true)
+                {
+                    return;
+                }
                 String strValue = "";
                 VALLAREX.DiagnosticLayer.ServiceData.ServiceGroups ServiceGroup = VALLAREX.DiagnosticLayer.ServiceData.ServiceGroups.Unknown;
                 VALLAREX.DiagnosticLayer.ServiceData.ServiceFields ServiceField = VALLAREX.DiagnosticLayer.ServiceData.ServiceFields.Unknown;

@@ -1358,15 +1358,15 @@ namespace VALLAREX.EOL
 					if( ByteStart+1 >= ValueArrayLength ) return NotInLidIndicator;
 					ValueString = ValueArray[ByteStart+1];
 					int buf5 = Convert.ToInt32( ValueString, 16);
-					Temp = buf5;
+					Temp = unchecked((sbyte)buf5);
 					break;
 				case EOLparameterTyps.SS:
 					if( ByteStart+2 >= ValueArrayLength ) return NotInLidIndicator;
 					// Two-byte values are read high byte first. For example, "01" "2C" gives
-					// 0x012C, which is 300. The value is read as unsigned, for SS as well.
+					// 0x012C, which is 300. SS is read as a signed 16-bit value.
 					ValueString = ValueArray[ByteStart+1] + ValueArray[ByteStart+2];
 					int buf6 = Convert.ToInt32( ValueString, 16);
-					Temp = buf6;
+					Temp = unchecked((short)buf6);
 					break;
 				case EOLparameterTyps.UC:
 					if( ByteStart+1 >= ValueArrayLength ) return NotInLidIndicator;

@@ -117,6 +117,7 @@ namespace VALLAREX.EOL.ProtocolLayer
 
         private IContainer components = null;
         private AxActXIMFLib.AxActXIMF axActXIMF2;
+        private System.Windows.Forms.Timer ComErrorTimer;
 
         //NRC
         string NRC_000010 = "generalReject";
@@ -154,6 +155,10 @@ namespace VALLAREX.EOL.ProtocolLayer
         public EOLComLayer()
         {
             InitializeComponent();
+            this.ComErrorTimer = new System.Windows.Forms.Timer();
+            this.ComErrorTimer.Interval = 50;
+            this.ComErrorTimer.Tick += new EventHandler(this.ComErrorTimerTick);
+            this.ComErrorTimer.Start();
 
         }
         /// <summary>
@@ -1004,6 +1009,10 @@ namespace VALLAREX.EOL.ProtocolLayer
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (ComErrorTimer != null))
+            {
+                ComErrorTimer.Dispose();
             }
             base.Dispose(disposing);
         }

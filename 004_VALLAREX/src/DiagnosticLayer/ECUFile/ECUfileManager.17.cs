@@ -31,9 +31,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                 // a single narrow case before reporting the file as corrupt.
                 try
                 {
-                    // The working arrays have 10 rows of 93 columns. Columns 0..91 hold the
-                    // decoded event fields, and column 92 holds the event or selector number. An
-                    // event index of 10 or more throws and ends up in the catch.
+                    // The working arrays have 93 columns. Columns 0..91 hold the decoded event
+                    // fields, and column 92 holds the event or selector number. They get one row
+                    // for each event of the section read below.
                     uint[,] arrEventMem = new uint[10, 93];		// Hier kommen alle Events rein
                     uint[,] arrErrors = new uint[10, 93];		// Alle Errors
                     uint[,] arrFaults = new uint[10, 93];       // Alle Faults
@@ -101,6 +101,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         strCurrentSection = "EventMem";
                         iEventCount = iNumberOfEvents;
                     }
+                    arrEventMem = new uint[Math.Max(iEventCount, 0), columns];
+                    arrErrors = new uint[Math.Max(iEventCount, 0), columns];
+                    arrFaults = new uint[Math.Max(iEventCount, 0), columns];
+                    arrNotes = new uint[Math.Max(iEventCount, 0), columns];
+                    arrEarlyWarnings = new uint[Math.Max(iEventCount, 0), columns];
                     // The selector starts at 1 and rises with each event read, so it equals i + 1
                     // for every stored row.
                     iDispSelector = 1;

@@ -281,13 +281,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
             {
                 // Any exception in the main path ends in the catch below, so this method never
                 // throws. Such exceptions include a non-numeric count, an entry shorter than five
-                // characters, more than ten entries, or more than 93 values per entry.
+                // characters, or more than 93 values per entry.
                 try
                 {
                     //(in der Reihenfolge wie das Steuergerät speichert)
                     uint[,] arrEvent = new uint[10, 93];
                     // Each row holds one entry's decoded values, and column 92 holds the entry's
-                    // 1-based position. With ten rows, at most ten entries fit.
+                    // 1-based position. They get one row for each entry of the section read below.
                     uint[,] arrError = new uint[10, 93];
                     uint[,] arrFault = new uint[10, 93];
                     uint[,] arrNote = new uint[10, 93];
@@ -355,6 +355,11 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         sectionToUse = "EventMem";
                         eventsToUse = intCurrentEvents;
                     }
+                    arrEvent = new uint[Math.Max(eventsToUse, 0), 93];
+                    arrError = new uint[Math.Max(eventsToUse, 0), 93];
+                    arrFault = new uint[Math.Max(eventsToUse, 0), 93];
+                    arrNote = new uint[Math.Max(eventsToUse, 0), 93];
+                    arrEW = new uint[Math.Max(eventsToUse, 0), 93];
 
                     var libCounter = 1;
 

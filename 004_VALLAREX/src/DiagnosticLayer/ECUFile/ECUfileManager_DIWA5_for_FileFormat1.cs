@@ -261,6 +261,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                         intLoopMax = intNumberOfCurrentEvents;
                     }
 
+                    // One row per event line that can be read from the chosen section.
+                    ParserErrorArray = new uint[Math.Max(intLoopMax, 0), 93];
+                    ParserFaultsArray = new uint[Math.Max(intLoopMax, 0), 93];
+                    ParserNotesArray = new uint[Math.Max(intLoopMax, 0), 93];
+                    ParserEventsArray = new uint[Math.Max(intLoopMax, 0), 93];
+                    ParserEarlyWarningsArray = new uint[Math.Max(intLoopMax, 0), 93];
+
                     i = 1; //Only j is going to changed
                     for (j = 0; j < intLoopMax; j++)
                     {

@@ -337,8 +337,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
 
                             // The first byte of each entry is its total length including itself,
                             // so it also advances i. An entry length of 0 would never advance, so
-                            // the loop would not end.
+                            // it gives the error result.
                             iScalingSize = Convert.ToInt32(strScalingValueArray[i], 16);  //Scalingsize is saved in the second byte of each specific Scaling Value                        
+                            if (iScalingSize <= 0)
+                            {
+                                return CreateErrorIdentDataScaling();
+                            }
                             objScalingValue.strOffset = iScalingSize.ToString("X2");
                             objScalingValue.strIdentifier = Convert.ToInt32(strScalingValueArray[i + 1], 16).ToString("X2");
                             objScalingValue.strScalingSize1 = Convert.ToInt32(strScalingValueArray[i + 2], 16).ToString("X2");

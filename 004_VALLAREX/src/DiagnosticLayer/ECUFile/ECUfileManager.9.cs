@@ -664,6 +664,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
                             // length of 3 gives identifier and Size1 only; 4 adds Size2; 5 or more
                             // adds Size3.
                             iLength = Convert.ToInt32(arrIdentScaling[iCount], 16);
+                            if (iLength <= 0)
+                            {
+                                return CreateErrorIdentDataScaling();
+                            }
 
                             objIdentScaling.strOffset = iLength.ToString("X2");
                             objIdentScaling.strIdentifier = Convert.ToInt32(arrIdentScaling[iCount + 1], 16).ToString("X2");

@@ -342,7 +342,7 @@ namespace VALLAREX.EOL
 					case EOLparameterTyps.SC:
 						P += 3 * ConvertByteStringToByteStart( Byte);
 						ValueString1 = Return.Substring( 0, P).Trim();
-						ValueString1 = ValueString1 + " " + NewValue.ToString("X2") + " ";
+						ValueString1 = ValueString1 + " " + ((byte)NewValue).ToString("X2") + " ";
 						if( P+3  < Return.Length)
 						{
 							ValueString1 = ValueString1 + Return.Substring( P +3,Return.Length - (P+3));
@@ -367,7 +367,7 @@ namespace VALLAREX.EOL
 						// Two-byte types are written high byte first. For example, 300 becomes
 						// "012C", which is written as "01 2C", and 6 characters (two bytes) of the
 						// old text are skipped.
-						ValueString2 = NewValue.ToString("X4").Trim();
+						ValueString2 = ((ushort)NewValue).ToString("X4").Trim();
 						ValueString2 = ValueString2.Substring( 0,2) + " " + ValueString2.Substring( 2,2);
 						ValueString1 = ValueString1 + " " + ValueString2 + " ";
 						if( P+6  < Return.Length)

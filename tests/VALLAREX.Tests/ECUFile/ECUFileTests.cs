@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
@@ -155,6 +157,30 @@ namespace VALLAREX.Tests.ECUFile
             Assert.Equal(ErrorHandling.ECUFileDataEmpty, ecu.DataSetData.ErrorCode);
             Assert.False(ecu.EventMemory.DataIsValid);
             Assert.Equal(ErrorHandling.ECUFileDataCorrupt, ecu.EventMemory.ErrorCode);
+
+            // the same FRAM with a wrong checksum in the VIAB and E310 Format2 readers
+            string viab = File.ReadAllText(Data("VIAB_Format2.ecu")).Replace("41424398", "41424399");
+            Assert.False(((KWP_VIAB_ECUFile)new ECUfileManager(viab, "VIAB.ecu").GetECUData()).FRAMData.DataIsValid);
+            string e310 = File.ReadAllText(Data("DIWA3E310_Format2.ecu")).Replace("41424398", "41424399");
+            Assert.False(((KWP_DIWA3_E310_ECUFile)new ECUfileManager(e310, "E310.ecu").GetECUData()).DataSetData.DataIsValid);
+        }
+
+        [Theory]
+        [InlineData("DIWA5_Format1.ecu")]
+        [InlineData("DIWA5_Format2.ecu")]
+        [InlineData("DIWA5H_Format1.ecu")]
+        [InlineData("DIWA5H_Format2.ecu")]
+        [InlineData("DIWA3E310_Format1.ecu")]
+        public void More_than_ten_stored_events_are_all_read(string name)
+        {
+            string[] lines = File.ReadAllLines(Data(name));
+            string first = lines.First(l => l.StartsWith("Event1="));
+            IEnumerable<string> events = Enumerable.Range(1, 11).Select(i => "Event" + i + first.Substring(6));
+            string content = string.Join("\n", lines.Select(l => l == "EventAnz=1" ? "EventAnz=11" : l == first ? string.Join("\n", events) : l));
+
+            object ecu = new ECUfileManager(content, name).GetECUData();
+            object memory = ecu.GetType().GetProperty("EventMemory").GetValue(ecu);
+            Assert.Equal(11u, memory.GetType().GetProperty("NumberOfErrors").GetValue(memory));
         }
 
         [Fact]

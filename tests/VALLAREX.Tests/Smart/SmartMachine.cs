@@ -39,8 +39,6 @@ namespace VALLAREX.Tests.Smart
         public static string Content(int scale, params int[] keyFigures)
         {
             string service = "0A010D" + Hex(Vin) + "0A041F" + Hex("City Bus Ltd") + "FF";
-            // the reader scans only the first half of the block's characters
-            service += new string('F', service.Length);
             StringBuilder text = new StringBuilder(RuntimeFile.Content(RuntimeFile.KeyFigures(keyFigures), RuntimeFile.ReportFields(scale)).Replace("Event1=4660,0,0,0,", "Event1=4660,0,18,52,"));
             text.AppendLine("[DataBlock4]");
             for (int i = 0, line = 1; i < service.Length; i += 32, line++)

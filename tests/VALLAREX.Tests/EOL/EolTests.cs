@@ -46,6 +46,27 @@ namespace VALLAREX.Tests.EOL
         }
 
         [Fact]
+        public void SignedValuesAreReadAndWrittenWithTheirSign()
+        {
+            using (new EolMachine())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                SetMemory("21 41", "FB FF 38 02");          // Offset (SC) -5, Torque (SS) -200
+                object manager = NewManager();
+                EOLGroup[] groups = (EOLGroup[])Call(manager, "GetEOLDataSet");
+                Assert.Equal(new[] { -5, -200, 2 }, Values(groups[1].Table));
+                Assert.All(groups[1].Table.Rows.Cast<DataRow>(), r => Assert.Equal(EOLparameterState.OK, (EOLparameterState)r["State"]));
+
+                groups[1].Table.Rows[0]["Value"] = -6;
+                groups[1].Table.Rows[0]["ValueChanged"] = true;
+                groups[1].Table.Rows[1]["Value"] = -300;
+                groups[1].Table.Rows[1]["ValueChanged"] = true;
+                Assert.True((bool)Call(manager, "SetEOLDataSet", new object[] { groups }));
+                Assert.Equal("3B 41 FA FE D4 02", dialogs.Diff.Rows[0][3]);
+            }
+        }
+
+        [Fact]
         public void NegativeResponsesCarryTheirReason()
         {
             using (new EolMachine())

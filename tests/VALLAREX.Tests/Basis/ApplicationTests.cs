@@ -73,6 +73,11 @@ namespace VALLAREX.Tests.Basis
             XElement version = XDocument.Load(Path.Combine(folder, "AppVersioning.Xml")).Descendants("Setting")
                                         .Single(s => (string)s.Attribute("Name") == "ApplicationVersion");
             Assert.Equal(info.ApplicationVersion, version.Element("Value").Value);
+
+            // a later instance renews the folder, also when it is gone
+            Directory.Delete(folder, true);
+            new VersionControl().ResetApplicationDataPath();
+            Assert.True(File.Exists(Path.Combine(folder, "AppVersioning.Xml")));
         }
 
         [Fact]

@@ -84,6 +84,11 @@ namespace VALLAREX.Tests.Analysis
             Assert.True(diff.DataIsValid);
             Assert.Equal(2000, diff.E300keyData.TotalMileage.ScaledValue);
             Assert.Equal("2:00:00", diff.E300keyData.TotalTime.FormatedValue);
+
+            // the readouts' figures are already in miles and are not converted a second time
+            AllSettings.ApplicationSets.Unit = Units.US;
+            diff = manager.GetDifferenceKeyFigures(manager.GetDIWAKeyFigures(a), manager.GetDIWAKeyFigures(b), a.RuntimeData.DataFields, b.RuntimeData.DataFields);
+            Assert.Equal(1243, diff.E300keyData.TotalMileage.ScaledValue);
         }
     }
 }

@@ -60,6 +60,7 @@ namespace VALLAREX.Tests.Basis
 
             string css = File.ReadAllText(resources.FilenameCSSResourcesNormal);
             Assert.Contains("!", css.Split('\n')[0]);
+            Assert.StartsWith("/* Company:", css);    // a CSS comment, not HTML's
             Assert.Contains(".TabBody1", css);
             Assert.Contains(".TabBody1", File.ReadAllText(resources.FilenameCSSResourcesHugh));
             Assert.Contains("function Toggle_DivBlock", File.ReadAllText(resources.FilenameScripting));

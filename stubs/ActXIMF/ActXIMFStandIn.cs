@@ -2,7 +2,7 @@
 // device so that the programs can run here: it keeps the ECU's memory in ActXIMF_ECU.txt beside
 // this assembly, answers each request from it and reports through the event sink as the control
 // does, on the thread that created it (the control's apartment). Compiled into
-// AxInterop.ActXIMFLib by 002_AxActXIMFLib/AxActXIMFLib.csproj.
+// AxInterop.ActXIMFLib by AxActXIMFLib/AxActXIMFLib.csproj.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -101,7 +101,7 @@ namespace VALLAREX.DiagnosticLayer.ServiceData
             {
                 DataSet objDataSet = new DataSet("Test Set");
 
-                FileStream objASignalReadStream = new FileStream(strFileFullPathXMLService, FileMode.Open);
+                FileStream objASignalReadStream = new FileStream(strFileFullPathXMLService, FileMode.Open, FileAccess.Read);
                 XmlReader objXmlReader = XmlReader.Create(objASignalReadStream, settings);
 
                 objDataSet.ReadXml(objXmlReader);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Xsl;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.AdaptionData;
@@ -39,6 +40,8 @@ namespace VALLAREX.Tests.Basis
                 settings.AllSettings.PathsAndFilesSets.PathEOLDefinition = "/data/eol/";
                 settings.AllSettings.DIWAHybridAdaptionSets.LimitBrakePRError = 12.5;
                 settings.SaveSettings();
+                // the stylesheet the settings files name for the browser view is well-formed XSLT
+                new XslCompiledTransform().Load(Path.Combine(BasisMachine.SettingsFolder, "GeneralDiagnosticConfiguration.xsl"));
 
                 ZenririxDiagnosticToolsSetting reloaded = Reload().AllSettings;
                 Assert.Equal(LanguageCodesControl.french, reloaded.ApplicationSets.ActualControlLanguage);

@@ -350,8 +350,8 @@ namespace VALLAREX.BasisApplicationLayer.Settings
                 streamw = new StreamWriter(writer, System.Text.Encoding.UTF8);
                 streamw.BaseStream.Seek(0, SeekOrigin.End);
 
-                streamw.WriteLine("<!-- GeneralDiagnosticConfig.XSL -->");
                 streamw.WriteLine("<?xml version='1.0' encoding='utf-8'?>");
+                streamw.WriteLine("<!-- GeneralDiagnosticConfig.XSL -->");
                 streamw.WriteLine("<xsl:stylesheet version='1.0'");
                 streamw.WriteLine("xmlns:xsl='http://www.w3.org/1999/XSL/Transform'>");
                 // The template matches the document root. The outer loop walks the children of the

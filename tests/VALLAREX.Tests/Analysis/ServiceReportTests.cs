@@ -43,6 +43,8 @@ namespace VALLAREX.Tests.Analysis
             Assert.Equal(5.0, classification.RB2500.Value, 6);
             Assert.Equal(STATE.Warning, classification.RB2500.ValueState);
             Assert.Equal(3.0, classification.RB3000.Value, 6);
+            // 90 % of the brakings are reached halfway through class 14 (3500-3750)
+            Assert.Equal(3625.0, classification.RB90n2.Value, 6);
             // 25 km/h, 2.5 stops per km, 30 % standstill
             Assert.Equal(SortZyklus.Sort3, classification.SORTclassification.SortCycle);
             Assert.Equal(SortZyklus.Sort3, classification.SORTclassification.SortCycleDevianceTo);

@@ -1504,13 +1504,13 @@ namespace VALLAREX.DiagnosticLayer.DIWAServiceReport
                         var pm_n2 = 90.0 - pm;
 
                         // This interpolates above the upper bound of the class before Klasse. The
-                        // fraction added is the share still missing to reach 90 %. Example: with
-                        // 100 brakings in total, 80 in classes 0 to 4 and class 5 reaching 95,
-                        // Klasse is 5 and pm is 80. pm_n2 is then 10, and with the class 4 bound
-                        // of 1250 the result is 1250 * 10 / 100 + 1250 = 1375. If Klasse is 0 the
-                        // index becomes -1, the call throws, and the catch below marks RB90n2
-                        // invalid.
-                        RB90n2 =((n2_summe_tmp[(Klasse - 1), 1]) * ((pm_n2)) / 100) + n2_summe_tmp[(Klasse - 1), 1];
+                        // part of Klasse's width added is the share still missing to reach 90 %
+                        // over Klasse's own share. Example: with 100 brakings in total, 80 in
+                        // classes 0 to 4 and class 5 reaching 95, Klasse is 5 and pm is 80. pm_n2
+                        // is then 10, class 5 holds 15 %, and with the class 4 bound of 1250 the
+                        // result is 250 * 10 / 15 + 1250 = 1416.7. If Klasse is 0 the index
+                        // becomes -1, the call throws, and the catch below marks RB90n2 invalid.
+                        RB90n2 =((n2_summe_tmp[Klasse, 1] - n2_summe_tmp[Klasse, 0]) * ((pm_n2)) / (100.0 * iResult.ServiceRuntimeData.RotationClassAtBrakingStart.Values[Klasse, 0] / Summe9)) + n2_summe_tmp[(Klasse - 1), 1];
 
                         iResult.ServiceClassification.RB90n2.Value = RB90n2;
 

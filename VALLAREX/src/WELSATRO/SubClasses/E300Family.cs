@@ -121,8 +121,10 @@ namespace VALLAREX.WELSATRO.SubClasses {
             // Fuel use is stored in tenths of a litre, so a raw 1234 reads 123.4 L.
             this.objTotalFuelConsumption_L_x10 = new KeyFigure(0, "", "", 45, 1, KeyFigureType.DeziDot, KeyFigureUnit.Litre);
             this.objRetOilAgingIndex_pm = new KeyFigure(0, "", "", 46, 1, KeyFigureType.DeziDot, KeyFigureUnit.Percentage);
-            // Slot 47 is the last key-figure position and is read as a plain number.
+            // Slot 47 is the last key-figure position of the 11-47 run and is read as a plain number.
             this.objFestbremspunkt = new KeyFigure(0, "", "", 47, 1, KeyFigureType.Numeric, KeyFigureUnit.Empty);
+            // The SORT average speed lies outside that run, at factor 1, as in DIWA_E3xx_KeyFigures.
+            this.objAverageSpeedSORT_kmh_x10 = new KeyFigure(0, "", "", Defines.AvergaeSpeedSORT_Position, 1, KeyFigureType.DeziDot, KeyFigureUnit.Speed);
 
             // The version type takes header slot 0 even though its field is declared last. The
             // slot number, not the field order, fixes where the value is read from.

@@ -90,6 +90,26 @@ namespace VALLAREX.Tests.EOL
         }
 
         [Fact]
+        public void AFailedWriteShowsTheErrorAndKeepsTheChanges()
+        {
+            using (new EolMachine())
+            using (new Dialogs())
+            using (EOLGUI gui = Open())
+            {
+                Edit(gui, 3, 20);
+                File.Delete(ActXIMFStandIn.MemoryFile);   // the ECU no longer answers
+                gui.Close();                               // answered yes: the changes are written first
+                ToolStripMenuItem read = Field<ToolStripMenuItem>(gui, "ToolStripMenuItemRead");
+                Until(() => read.Enabled);
+                Assert.Contains("Error in EOL communication", Field<Control>(gui, "customLabelStatus").Text);
+                Assert.False(Field<Control>(gui, "braroliaProgressBar1").Visible);
+                Assert.Equal(5, Field<TreeView>(gui, "EOLTreeView").Nodes[0].Nodes.Count);
+                Assert.True((bool)Group(gui, 0).Rows[3]["ValueChanged"]);
+                Assert.False(gui.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void ResetSetsTheGroupToItsDefaultsAfterConfirmation()
         {
             using (new EolMachine())

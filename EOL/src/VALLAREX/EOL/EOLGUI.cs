@@ -800,8 +800,8 @@ namespace VALLAREX.EOL
       }
       /// <summary>
       /// A positive result is followed by a warning and a fresh read, so the grid shows what the
-      /// unit reports rather than what was sent. On failure nothing happens: the buttons stay
-      /// disabled and the tree stays empty.
+      /// unit reports rather than what was sent. On failure the unwritten data is shown again with
+      /// the error status, the buttons return and a close waiting for the write is dropped.
       /// </summary>
       private void backgroundWorkerWriteEOL_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
       {
@@ -811,6 +811,20 @@ namespace VALLAREX.EOL
             VALLAREXMessageBoxWindow myInfoWindow = new VALLAREXMessageBoxWindow(MessageText, "Information!", "EOL Data Changed",
                    VALLAREXMessageBoxButtons.OK, VALLAREXMessageBoxIcons.Info);
             ReadEOLData();
+         }
+         else
+         {
+            FillTreeview();
+            this.glassButtonRead.Enabled = true;
+            ToolStripMenuItemRead.Enabled = true;
+            this.glassButtonWrite.Enabled = WriteAccessGranded;
+            this.glassButtonReset.Enabled = WriteAccessGranded;
+            ToolStripMenuItemWrite.Enabled = WriteAccessGranded;
+            ToolStripMenuItemSetToDefault.Enabled = WriteAccessGranded;
+            this.customLabelStatus.Text = StatusError;
+            this.braroliaProgressBar1.Visible = false;
+            this.customLabelStatus.Location = braroliaProgressBar1.Location;
+            CloseFormIsRequested = false;
          }
       }
       #endregion

@@ -90,6 +90,24 @@ namespace VALLAREX.Tests.EOL
         }
 
         [Fact]
+        public void AHeaderClickKeepsTheRowsInTheOrderTheEditsRelyOn()
+        {
+            using (new EolMachine())
+            using (new Dialogs())
+            using (EOLGUI gui = Open())
+            {
+                // sorted by name, Retarder would stand in the row of Level
+                DataGridView grid = Field<DataGridView>(gui, "EOLDataGrid");
+                Call(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                DataRow shown = ((DataRowView)grid.Rows[3].DataBoundItem).Row;
+                Call(gui, "EOLDataGrid_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(5, 3));
+                shown[5] = 20;
+                Call(gui, "EOLDataGrid_CellEndEdit", grid, new DataGridViewCellEventArgs(5, 3));
+                Assert.Equal(new object[] { 20, "0x14", true }, new[] { shown["Value"], shown["Hex"], shown["ValueChanged"] });
+            }
+        }
+
+        [Fact]
         public void AFailedWriteShowsTheErrorAndKeepsTheChanges()
         {
             using (new EolMachine())

@@ -911,6 +911,8 @@ namespace VALLAREX.EOL
                // The grid is reset to editable first, because the lock at the end only sets
                // ReadOnly and never clears it for the next group.
                this.EOLDataGrid.ReadOnly = false;
+               // The handlers address table rows by grid row index, so the grid keeps the table's order.
+               foreach (DataGridViewColumn Column in EOLDataGrid.Columns) { Column.SortMode = DataGridViewColumnSortMode.NotSortable; }
                int ColumnCount = EOLDataSet[DataGridIndex].Table.Columns.Count;
                int RowCount = EOLDataSet[DataGridIndex].Table.Rows.Count;
                EOLDataGrid.Columns[1].ReadOnly = true;

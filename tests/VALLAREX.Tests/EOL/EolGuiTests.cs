@@ -100,9 +100,7 @@ namespace VALLAREX.Tests.EOL
                 DataGridView grid = Field<DataGridView>(gui, "EOLDataGrid");
                 Call(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
                 DataRow shown = ((DataRowView)grid.Rows[3].DataBoundItem).Row;
-                Call(gui, "EOLDataGrid_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(5, 3));
-                shown[5] = 20;
-                Call(gui, "EOLDataGrid_CellEndEdit", grid, new DataGridViewCellEventArgs(5, 3));
+                Edit(gui, 3, 20);
                 Assert.Equal(new object[] { 20, "0x14", true }, new[] { shown["Value"], shown["Hex"], shown["ValueChanged"] });
             }
         }

@@ -79,13 +79,14 @@ namespace VALLAREX.Tests.EOL
         }
 
         /// <summary>
-        /// Edits the value of a row of the shown group as the grid does: begin, new cell value, end.
+        /// Edits the value of a grid row of the shown group as the grid does: begin, new value in the
+        /// table row the grid row shows, end.
         /// </summary>
         public static void Edit(EOLGUI gui, int row, int value)
         {
             DataGridView grid = Field<DataGridView>(gui, "EOLDataGrid");
             Call(gui, "EOLDataGrid_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(5, row));
-            Group(gui, Field<int>(gui, "DataGridIndex")).Rows[row][5] = value;
+            ((DataRowView)grid.Rows[row].DataBoundItem).Row[5] = value;
             Call(gui, "EOLDataGrid_CellEndEdit", grid, new DataGridViewCellEventArgs(5, row));
         }
 
